@@ -1,0 +1,1386 @@
+#nullable disable
+#pragma warning disable CS8073
+#pragma warning disable CS8632
+using Syncfusion.Windows.Forms;
+using Syncfusion.WinForms.Controls;
+using Syncfusion.WinForms.DataGrid;
+using Syncfusion.WinForms.DataGrid.Enums;
+using Syncfusion.WinForms.GridCommon.ScrollAxis;
+using Syncfusion.WinForms.ListView;
+using Syncfusion.WinForms.ListView.Enums;
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+
+namespace SoftwareApotek.Forms
+{
+    /// <summary>
+    /// Sales entry screen. Lines live only in dgBeli until they are saved through BayarJualForm.
+    /// </summary>
+    public class PenjualanForm : SfForm
+    {
+        private Panel panel1;
+        private Panel panel2;
+        private Syncfusion.Windows.Forms.Tools.CurrencyTextBox GrandTotalDec;
+        private DataGridView dgBeli;
+        private Syncfusion.Windows.Forms.Tools.DoubleTextBox jumlhDbl;
+        private Syncfusion.Windows.Forms.Tools.AutoLabel autoLabel15;
+        private Syncfusion.Windows.Forms.Tools.AutoLabel autoLabel14;
+        private Syncfusion.Windows.Forms.Tools.CurrencyTextBox hargaJualDec;
+        private Syncfusion.Windows.Forms.Tools.AutoLabel autoLabel12;
+        private Syncfusion.Windows.Forms.Tools.TextBoxExt kodeBrgTxt;
+        private Syncfusion.Windows.Forms.Tools.TextBoxExt namaBrgTxt;
+        private Panel panel3;
+        private Syncfusion.Windows.Forms.Tools.AutoLabel autoLabel2;
+        private DateTimePicker tglJualDT;
+        private Syncfusion.Windows.Forms.Tools.AutoLabel autoLabel1;
+        private Syncfusion.Windows.Forms.Tools.TextBoxExt noNotaTxt;
+        private Syncfusion.Windows.Forms.Tools.AutoLabel autoLabel3;
+        private Syncfusion.Windows.Forms.Tools.TextBoxExt kodeKonsumenText;
+        private Syncfusion.Windows.Forms.Tools.TextBoxExt namaKonsumenText;
+        private Panel panel4;
+        private Syncfusion.WinForms.Controls.SfButton addBtn;
+        private GroupBox groupBox1;
+        private Syncfusion.WinForms.Controls.SfButton tutupBtn;
+        private Syncfusion.WinForms.Controls.SfButton hapusBtn;
+        private Syncfusion.WinForms.Controls.SfButton simpanBtn;
+        private Syncfusion.Windows.Forms.Tools.AutoLabel autoLabel6;
+        private Syncfusion.Windows.Forms.Tools.CurrencyTextBox diskonRpDec;
+        private Syncfusion.Windows.Forms.Tools.PercentTextBox diskonDbl;
+        private Syncfusion.Windows.Forms.Tools.AutoLabel autoLabel5;
+        private Syncfusion.Windows.Forms.Tools.CurrencyTextBox totalSubtotaldec;
+        private Syncfusion.Windows.Forms.Tools.TextBoxExt KeteranganText;
+        private Syncfusion.Windows.Forms.Tools.AutoLabel autoLabel4;
+        private Syncfusion.Windows.Forms.Tools.GradientPanel gradientPanel1;
+        private Syncfusion.Windows.Forms.Tools.AutoLabel autoLabel7;
+        private Syncfusion.Windows.Forms.Tools.AutoLabel satuanLabel;
+        private Syncfusion.Windows.Forms.Tools.CurrencyTextBox PembulatanText;
+        private ComboBox statusNotaCombo;
+        private DataGridView dglokasi;
+        private DataGridViewTextBoxColumn cLokasi;
+        private DataGridViewTextBoxColumn cjmlStok;
+        private DataGridViewTextBoxColumn c_kodebrg;
+        private DataGridViewTextBoxColumn c_namabrg;
+        private DataGridViewTextBoxColumn c_satuan;
+        private DataGridViewTextBoxColumn c_qty;
+        private DataGridViewTextBoxColumn c_harga;
+        private DataGridViewTextBoxColumn c_subtotal;
+        private DataGridViewTextBoxColumn c_harga_pokok;
+        private DataGridViewTextBoxColumn c_subtotal_pokok;
+        private DataGridViewTextBoxColumn c_laba;
+        private DataGridViewTextBoxColumn clok;
+        private SoftwareApotek.Class.BarangClass barangClass = new SoftwareApotek.Class.BarangClass();
+        private SoftwareApotek.Class.StokAkhir stk = new SoftwareApotek.Class.StokAkhir();
+
+
+        private Syncfusion.Windows.Forms.Tools.AutoLabel autoLabel8;
+        private Syncfusion.Windows.Forms.Tools.CurrencyTextBox hargaBeliDec;
+        private Syncfusion.Windows.Forms.Tools.CurrencyTextBox totalPokok;
+        private DataGridView dglokasi2;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
+
+        public PenjualanForm()
+        {
+            InitializeComponent();
+            this.Style.TitleBar.Height = 26;
+            this.Style.TitleBar.BackColor = Color.White;
+            this.Style.TitleBar.IconBackColor = Color.FromArgb(15, 161, 212);
+            this.BackColor = Color.White;
+            this.Style.TitleBar.ForeColor = ColorTranslator.FromHtml("#343434");
+            this.Style.TitleBar.CloseButtonForeColor = Color.DarkGray;
+            this.Style.TitleBar.MaximizeButtonForeColor = Color.DarkGray;
+            this.Style.TitleBar.MinimizeButtonForeColor = Color.DarkGray;
+            this.Style.TitleBar.HelpButtonForeColor = Color.DarkGray;
+            this.Style.TitleBar.IconHorizontalAlignment = HorizontalAlignment.Left;
+            // The title bar and the form share a single Font instance.
+            this.Style.TitleBar.Font = this.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Style.TitleBar.TextHorizontalAlignment = HorizontalAlignment.Center;
+            this.Style.TitleBar.TextVerticalAlignment = System.Windows.Forms.VisualStyles.VerticalAlignment.Center;
+        }
+
+
+
+        /// <summary>
+        /// Disposing the form closes it.
+        /// </summary>
+        private void tutupBtn_Click(object sender, EventArgs e)
+        {
+            this.Dispose();
+        }
+
+        private void kodeKonsumenText_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F7)
+            {
+                var browseKonsumen = new KonsumenForm();
+                browseKonsumen.ShowInTaskbar = false;
+                browseKonsumen.cari = true;
+                browseKonsumen.ShowDialog();
+                kodeKonsumenText.Text = browseKonsumen.kode;
+                namaKonsumenText.Text = browseKonsumen.nama;
+                // The customer's discount is divided by 100 here, so a stored 10 becomes 0.1 for
+                // HitungTotal to multiply by.
+                diskonDbl.DoubleValue = browseKonsumen.diskon / 100;
+            }
+            else if (e.KeyCode == Keys.Enter)
+            {
+                // Enter looks the customer up by the typed code, then moves focus to item entry.
+                var k = new SoftwareApotek.Class.KonsumenClass();
+                var k2 = new SoftwareApotek.Class.tb_konsumen();
+                k2 = k.GetKonsumen(kodeKonsumenText.Text);
+                namaKonsumenText.Text = k2.nama;
+                diskonDbl.DoubleValue = k2.diskon;
+                kodeBrgTxt.Focus();
+            }
+        }
+
+        /// <summary>
+        /// Setting diskonDbl.DoubleValue from a customer lookup changes its text, so choosing a
+        /// customer recomputes the totals through this handler.
+        /// </summary>
+        private void diskonDbl_TextChanged(object sender, EventArgs e)
+        {
+            HitungTotal();
+        }
+
+        /// <summary>
+        /// Only the location column opens the location picker.
+        /// </summary>
+        private void dgBeli_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.ColumnIndex == clok.Index)
+            {
+                dglokasi.Visible = true;
+                dglokasi.Focus();
+            }
+        }
+
+        private async void kodeBrgTxt_KeyDown(object sender, KeyEventArgs e)
+        {
+            SoftwareApotek.Class.BarangClass barangClass = new SoftwareApotek.Class.BarangClass();
+            if (e.KeyCode == Keys.F7)
+            {
+                var tampilBarang = new SoftwareApotek.Forms.Barang.tampilBarangJ();
+                tampilBarang.ShowInTaskbar = false;
+                tampilBarang.ShowDialog();
+                if (!string.IsNullOrEmpty(tampilBarang.kodeBarang))
+                {
+                    var barang = new SoftwareApotek.Class.BarangModel();
+                    // In the F7 path the lookup runs on the thread pool. Execution comes back on
+                    // the UI thread after the await, so the controls below can be set directly.
+                    barang = await Task.Run(() => barangClass.cariBarang(tampilBarang.kodeBarang));
+                    kodeBrgTxt.Text = tampilBarang.kodeBarang;
+                    namaBrgTxt.Text = barang.nama_barang + " " + barang.merk + " " + barang.aplikasi_barang;
+                    hargaJualDec.DecimalValue = barang.harga_jual;
+                    hargaBeliDec.DecimalValue = barang.harga_beli_akhir;
+                    satuanLabel.Text = barang.satuan;
+                    double[] stoks = new double[] { barang.stok_toko, barang.stok_rumah, barang.stok_gudang };
+                    // The stock grid is cleared first so it always shows exactly three location
+                    // rows for the current item.
+                    dglokasi2.Rows.Clear();
+                    var stok = barangClass.GetStokAkhir(kodeBrgTxt.Text);
+                    dglokasi2.Rows.Add(new string[] { "Stok Toko", stok.stok_toko.ToString() });
+                    dglokasi2.Rows.Add(new string[] { "Stok Rumah", stok.stok_rumah.ToString() });
+                    dglokasi2.Rows.Add(new string[] { "Stok Gudang", stok.stok_gudang.ToString() });
+
+                    jumlhDbl.Focus();
+                }
+            }
+            if (e.KeyCode == Keys.Enter)
+            {
+                var barang = new SoftwareApotek.Class.BarangModel();
+                if (!String.IsNullOrEmpty(kodeBrgTxt.Text))
+                {
+                    barang = barangClass.cariBarang(kodeBrgTxt.Text);
+                    // An unknown code clears the field and returns focus there, so no name is set
+                    // and addBtn_Click will not add the line.
+                    if (barang == null)
+                    {
+                        MessageBox.Show("Barang Tidak Ketemu " + kodeBrgTxt.Text, "Cek barang", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        kodeBrgTxt.Text = "";
+                        kodeBrgTxt.Focus();
+                        return;
+                    }
+                    else
+                    {
+                        namaBrgTxt.Text = barang.nama_barang + " " + barang.merk + " " + barang.aplikasi_barang;
+                        hargaJualDec.DecimalValue = barang.harga_jual;
+                        hargaBeliDec.DecimalValue = barang.harga_beli_akhir;
+                        satuanLabel.Text = barang.satuan;
+                        double[] stoks = new double[] { barang.stok_toko, barang.stok_rumah, barang.stok_gudang };
+                        dglokasi2.Rows.Clear();
+
+                        var stok = barangClass.GetStokAkhir(barang.kode_inventory);
+                        dglokasi2.Rows.Add(new string[] { "Stok Toko", stok.stok_toko.ToString() });
+                        dglokasi2.Rows.Add(new string[] { "Stok Rumah", stok.stok_rumah.ToString() });
+                        dglokasi2.Rows.Add(new string[] { "Stok Gudang", stok.stok_gudang.ToString() });
+                        jumlhDbl.Focus();
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Appends one sale line from the entry fields. It must run before kosong clears those
+        /// fields.
+        /// </summary>
+        private void addItems()
+        {
+            dgBeli.Rows.Add();
+            // AllowUserToAddRows is false, so there is no placeholder row and RowCount - 1 is the
+            // row just added.
+            int i = dgBeli.RowCount - 1;
+            dgBeli[c_kodebrg.Index, i].Value = kodeBrgTxt.Text;
+            dgBeli[c_namabrg.Index, i].Value = namaBrgTxt.Text;
+            dgBeli[c_harga.Index, i].Value = hargaJualDec.DecimalValue;
+            dgBeli[c_satuan.Index, i].Value = satuanLabel.Text;
+            dgBeli[c_qty.Index, i].Value = jumlhDbl.DoubleValue;
+            // The quantity is a double and is converted to decimal before multiplying. For
+            // example, 12500 at 2.5 units gives 31250.
+            var subt = hargaJualDec.DecimalValue * Convert.ToDecimal(jumlhDbl.DoubleValue);
+            var g = SoftwareApotek.Class.VarGlobal.Pembulatan(subt);
+            var q = subt - g;
+            dgBeli[c_subtotal.Index, i].Value = subt;
+            dgBeli[c_harga_pokok.Index, i].Value = hargaBeliDec.DecimalValue;
+            dgBeli[c_subtotal_pokok.Index, i].Value = hargaBeliDec.DecimalValue * Convert.ToDecimal(jumlhDbl.DoubleValue);
+            // Every new line starts at the "Toko" location; the location grid can change it later.
+            dgBeli[clok.Index, i].Value = "Toko";
+            dgBeli.FirstDisplayedScrollingRowIndex = dgBeli.RowCount - 1;
+        }
+
+        /// <summary>
+        /// A line is added only when a code and a looked-up name are both present and the quantity
+        /// is not zero.
+        /// </summary>
+        private void addBtn_Click(object sender, EventArgs e)
+        {
+            if (!String.IsNullOrEmpty(kodeBrgTxt.Text) && !String.IsNullOrEmpty(namaBrgTxt.Text))
+            {
+                if (jumlhDbl.DoubleValue != 0)
+                {
+                    addItems();
+                    kosong();
+                    HitungTotal();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Resets the item entry fields after a line is added and returns focus to the item code.
+        /// </summary>
+        private void kosong()
+        {
+            kodeBrgTxt.Text = "";
+            namaBrgTxt.Text = "";
+            hargaJualDec.DecimalValue = 0;
+            jumlhDbl.DoubleValue = 0;
+            kodeBrgTxt.Focus();
+        }
+
+        /// <summary>
+        /// Rebuilds every footer total from the grid's c_subtotal and c_subtotal_pokok cells. It
+        /// must run after any row is added or removed, or after the discount changes, because
+        /// simpanBtn_Click saves the displayed values as they are.
+        /// </summary>
+        private void HitungTotal()
+        {
+            decimal temp = 0;
+            decimal tempPokok = 0;
+            for (int i = 0; i < dgBeli.RowCount; i++)
+            {
+                temp = temp + Convert.ToDecimal(dgBeli[c_subtotal.Index, i].Value);
+                tempPokok = tempPokok + Convert.ToDecimal(dgBeli[c_subtotal_pokok.Index, i].Value);
+            }
+            totalSubtotaldec.DecimalValue = temp;
+            // diskonDbl holds a fraction, not a percent, so the discount is subtotal times that
+            // value. For example, 200000 at 0.1 gives 20000, leaving s = 180000.
+            diskonRpDec.DecimalValue = temp * Convert.ToDecimal(diskonDbl.DoubleValue);
+            var s = totalSubtotaldec.DecimalValue - diskonRpDec.DecimalValue;
+            // GrandTotalDec gets the value returned by Pembulatan, and PembulatanText keeps what
+            // it removed (s - b). The two together always add back to s.
+            var b = SoftwareApotek.Class.VarGlobal.Pembulatan(s);
+            GrandTotalDec.DecimalValue = b;
+            PembulatanText.DecimalValue = s - b;
+            totalPokok.DecimalValue = tempPokok;
+        }
+
+        private void dgBeli_DoubleClick(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Builds the sale header and its lines from the current screen values and passes them to
+        /// BayarJualForm. The form is reset only when that dialog reports LUNAS.
+        /// </summary>
+        private void simpanBtn_Click(object sender, EventArgs e)
+        {
+            var a = MessageBox.Show("Simpan Data Penjualan", "Penjualan", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+
+            if (a == DialogResult.Yes)
+            {
+                var data = new SoftwareApotek.Class.tb_jual()
+                {
+                    no_nota = "",
+                    kode_konsumen = kodeKonsumenText.Text,
+                    kode_operator = SoftwareApotek.Class.VarGlobal.NomorOperator,
+                    tgl_nota = tglJualDT.Value,
+                    total_subtotal = totalSubtotaldec.DecimalValue,
+                    total_diskon = diskonRpDec.DecimalValue,
+                    grand_total = GrandTotalDec.DecimalValue,
+                    pembulatan = PembulatanText.DecimalValue,
+                    status_nota = Int32.Parse(statusNotaCombo.Text),
+                    total_pokok = totalPokok.DecimalValue
+                };
+                // One detail entry is made per grid row, in the grid's display order.
+                var detail = new System.Collections.Generic.List<SoftwareApotek.Class.tb_jual_detail>();
+                for (int i = 0; i < dgBeli.RowCount; i++)
+                {
+                    detail.Add(new SoftwareApotek.Class.tb_jual_detail()
+                    {
+                        no_nota = "",
+                        kode_barang = dgBeli[c_kodebrg.Index, i].Value == null ? "" : dgBeli[c_kodebrg.Index, i].Value.ToString(),
+                        harga = Convert.ToDecimal(dgBeli[c_harga.Index, i].Value),
+                        jumlah = Convert.ToDouble(dgBeli[c_qty.Index, i].Value),
+                        satuan = Convert.ToString(dgBeli[c_satuan.Index, i].Value),
+                        subtotal = Convert.ToDecimal(dgBeli[c_subtotal.Index, i].Value),
+                        harga_pokok = Convert.ToDecimal(dgBeli[c_harga_pokok.Index, i].Value),
+                        subtotal_pokok = Convert.ToDecimal(dgBeli[c_subtotal_pokok.Index, i].Value),
+                        lokasi = dgBeli[clok.Index, i].Value.ToString()
+                    });
+                }
+                data.detail = detail;
+
+                var b = new BayarJualForm();
+                b.markup = false;
+                b.no_nota = "";
+                b.total = GrandTotalDec.DecimalValue;
+                b.DATAJUAL = data;
+                b.ShowDialog();
+                if (b.LUNAS)
+                {
+                    Baru();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Clears the lines and totals and returns to customer code "001" for the next sale.
+        /// </summary>
+        private void Baru()
+        {
+            dgBeli.Rows.Clear();
+            totalSubtotaldec.DecimalValue = 0;
+            GrandTotalDec.DecimalValue = 0;
+            diskonDbl.DoubleValue = 0;
+            kodeKonsumenText.Text = "001";
+            namaKonsumenText.Text = "";
+            KeteranganText.Text = "";
+            kodeKonsumenText.Focus();
+        }
+
+        private void kodeBrgTxt_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void kodeKonsumenText_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Leaving the customer code empty falls back to "001" and "UMUM", the same defaults the
+        /// designer sets.
+        /// </summary>
+        private void kodeKonsumenText_Leave(object sender, EventArgs e)
+        {
+            if (String.IsNullOrEmpty(kodeKonsumenText.Text))
+            {
+                kodeKonsumenText.Text = "001";
+                namaKonsumenText.Text = "UMUM";
+            }
+        }
+
+        private void totalSubtotaldec_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Double-clicking the customer label toggles the status combo. Its value is saved whether
+        /// or not it is visible.
+        /// </summary>
+        private void autoLabel3_DoubleClick(object sender, EventArgs e)
+        {
+            if (statusNotaCombo.Visible)
+            { statusNotaCombo.Visible = false; }
+            else
+            {
+                statusNotaCombo.Visible = true;
+            }
+        }
+
+        /// <summary>
+        /// The status combo gets a value here so that saving can parse it. Users whose division is
+        /// not "OWNER" cannot use hapusBtn and do not see the purchase price.
+        /// </summary>
+        private void PenjualanForm_Load(object sender, EventArgs e)
+        {
+            statusNotaCombo.SelectedIndex = 0;
+            if (SoftwareApotek.Class.VarGlobal.Divisi != "OWNER")
+            {
+                hapusBtn.Enabled = false;
+                autoLabel8.Visible = false;
+                hargaBeliDec.Visible = false;
+            }
+        }
+
+        /// <summary>
+        /// Rows 0, 1 and 2 map to Toko, Rumah and Gudang, matching the order of the stock rows. Any
+        /// other row index leaves the line's location as it was but still hides the grid.
+        /// </summary>
+        private void dglokasi_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            switch (e.RowIndex)
+            {
+                case (0):
+                    // The new location is written to the grid's current row, which is the row
+                    // whose location cell was double-clicked.
+                    dgBeli[clok.Index, dgBeli.CurrentRow.Index].Value = "Toko";
+                    break;
+
+                case (1):
+                    dgBeli[clok.Index, dgBeli.CurrentRow.Index].Value = "Rumah";
+                    break;
+
+                case (2):
+                    dgBeli[clok.Index, dgBeli.CurrentRow.Index].Value = "Gudang"; break;
+            }
+
+            dglokasi.Visible = false;
+        }
+
+        /// <summary>
+        /// Enter on the quantity field acts as the "Masuk Nota" button.
+        /// </summary>
+        private void jumlhDbl_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                addBtn.PerformClick();
+            }
+        }
+
+        private void dgBeli_DoubleClick_1(object sender, EventArgs e)
+        {
+            if (dgBeli.CurrentCell != null)
+            {
+                var i = dgBeli.CurrentCell.RowIndex;
+                var kd_ = dgBeli[c_kodebrg.Index, i].Value.ToString();
+                var s = barangClass.GetStokAkhir(kd_);
+                dglokasi.Rows.Add(new string[] { "Stok Toko", s.stok_toko.ToString() });
+                dglokasi.Rows.Add(new string[] { "Stok Rumah", s.stok_rumah.ToString() });
+                dglokasi.Rows.Add(new string[] { "Stok Gudang", s.stok_gudang.ToString() });
+                dglokasi.Visible = true;
+            }
+        }
+
+        /// <summary>
+        /// The grid does not allow users to delete rows itself, so this handler removes the current
+        /// line and then recomputes the totals.
+        /// </summary>
+        private void dgBeli_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Delete && dgBeli.CurrentCell != null)
+            {
+                dgBeli.Rows.RemoveAt(dgBeli.CurrentCell.RowIndex);
+                HitungTotal();
+            }
+        }
+
+        #region Designer
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private System.ComponentModel.IContainer components = null;
+
+        private void InitializeComponent()
+        {
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle6 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle7 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle8 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle9 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PenjualanForm));
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.totalPokok = new Syncfusion.Windows.Forms.Tools.CurrencyTextBox();
+            this.dglokasi = new System.Windows.Forms.DataGridView();
+            this.cLokasi = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.cjmlStok = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.PembulatanText = new Syncfusion.Windows.Forms.Tools.CurrencyTextBox();
+            this.gradientPanel1 = new Syncfusion.Windows.Forms.Tools.GradientPanel();
+            this.autoLabel7 = new Syncfusion.Windows.Forms.Tools.AutoLabel();
+            this.autoLabel6 = new Syncfusion.Windows.Forms.Tools.AutoLabel();
+            this.diskonRpDec = new Syncfusion.Windows.Forms.Tools.CurrencyTextBox();
+            this.diskonDbl = new Syncfusion.Windows.Forms.Tools.PercentTextBox();
+            this.autoLabel5 = new Syncfusion.Windows.Forms.Tools.AutoLabel();
+            this.totalSubtotaldec = new Syncfusion.Windows.Forms.Tools.CurrencyTextBox();
+            this.KeteranganText = new Syncfusion.Windows.Forms.Tools.TextBoxExt();
+            this.autoLabel4 = new Syncfusion.Windows.Forms.Tools.AutoLabel();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.tutupBtn = new Syncfusion.WinForms.Controls.SfButton();
+            this.hapusBtn = new Syncfusion.WinForms.Controls.SfButton();
+            this.simpanBtn = new Syncfusion.WinForms.Controls.SfButton();
+            this.dgBeli = new System.Windows.Forms.DataGridView();
+            this.c_kodebrg = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.c_namabrg = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.c_satuan = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.c_qty = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.c_harga = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.c_subtotal = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.c_harga_pokok = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.c_subtotal_pokok = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.c_laba = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clok = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.GrandTotalDec = new Syncfusion.Windows.Forms.Tools.CurrencyTextBox();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.dglokasi2 = new System.Windows.Forms.DataGridView();
+            this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.autoLabel8 = new Syncfusion.Windows.Forms.Tools.AutoLabel();
+            this.hargaBeliDec = new Syncfusion.Windows.Forms.Tools.CurrencyTextBox();
+            this.statusNotaCombo = new System.Windows.Forms.ComboBox();
+            this.satuanLabel = new Syncfusion.Windows.Forms.Tools.AutoLabel();
+            this.addBtn = new Syncfusion.WinForms.Controls.SfButton();
+            this.panel4 = new System.Windows.Forms.Panel();
+            this.namaKonsumenText = new Syncfusion.Windows.Forms.Tools.TextBoxExt();
+            this.autoLabel3 = new Syncfusion.Windows.Forms.Tools.AutoLabel();
+            this.kodeKonsumenText = new Syncfusion.Windows.Forms.Tools.TextBoxExt();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.autoLabel2 = new Syncfusion.Windows.Forms.Tools.AutoLabel();
+            this.tglJualDT = new System.Windows.Forms.DateTimePicker();
+            this.autoLabel1 = new Syncfusion.Windows.Forms.Tools.AutoLabel();
+            this.noNotaTxt = new Syncfusion.Windows.Forms.Tools.TextBoxExt();
+            this.namaBrgTxt = new Syncfusion.Windows.Forms.Tools.TextBoxExt();
+            this.jumlhDbl = new Syncfusion.Windows.Forms.Tools.DoubleTextBox();
+            this.autoLabel15 = new Syncfusion.Windows.Forms.Tools.AutoLabel();
+            this.autoLabel14 = new Syncfusion.Windows.Forms.Tools.AutoLabel();
+            this.hargaJualDec = new Syncfusion.Windows.Forms.Tools.CurrencyTextBox();
+            this.autoLabel12 = new Syncfusion.Windows.Forms.Tools.AutoLabel();
+            this.kodeBrgTxt = new Syncfusion.Windows.Forms.Tools.TextBoxExt();
+            this.panel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.totalPokok)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dglokasi)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PembulatanText)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gradientPanel1)).BeginInit();
+            this.gradientPanel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.diskonRpDec)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.diskonDbl)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.totalSubtotaldec)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.KeteranganText)).BeginInit();
+            this.groupBox1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgBeli)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.GrandTotalDec)).BeginInit();
+            this.panel2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dglokasi2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.hargaBeliDec)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.namaKonsumenText)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.kodeKonsumenText)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.noNotaTxt)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.namaBrgTxt)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.jumlhDbl)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.hargaJualDec)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.kodeBrgTxt)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // panel1
+            // 
+            this.panel1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel1.Controls.Add(this.totalPokok);
+            this.panel1.Controls.Add(this.dglokasi);
+            this.panel1.Controls.Add(this.PembulatanText);
+            this.panel1.Controls.Add(this.gradientPanel1);
+            this.panel1.Controls.Add(this.autoLabel6);
+            this.panel1.Controls.Add(this.diskonRpDec);
+            this.panel1.Controls.Add(this.diskonDbl);
+            this.panel1.Controls.Add(this.autoLabel5);
+            this.panel1.Controls.Add(this.KeteranganText);
+            this.panel1.Controls.Add(this.totalSubtotaldec);
+            this.panel1.Controls.Add(this.autoLabel4);
+            this.panel1.Controls.Add(this.groupBox1);
+            this.panel1.Controls.Add(this.dgBeli);
+            this.panel1.Controls.Add(this.GrandTotalDec);
+            this.panel1.Controls.Add(this.panel2);
+            this.panel1.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+            this.panel1.Location = new System.Drawing.Point(5, 5);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(1220, 592);
+            this.panel1.TabIndex = 0;
+            // 
+            // totalPokok
+            // 
+            this.totalPokok.AccessibilityEnabled = true;
+            this.totalPokok.BeforeTouchSize = new System.Drawing.Size(186, 23);
+            this.totalPokok.CurrencyDecimalDigits = 0;
+            this.totalPokok.DecimalValue = new decimal(new int[] {
+        0,
+        0,
+        0,
+        0});
+            this.totalPokok.Enabled = false;
+            this.totalPokok.Location = new System.Drawing.Point(721, 40);
+            this.totalPokok.Name = "totalPokok";
+            this.totalPokok.Size = new System.Drawing.Size(204, 23);
+            this.totalPokok.TabIndex = 37;
+            this.totalPokok.Text = "Rp0";
+            this.totalPokok.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.totalPokok.Visible = false;
+            // 
+            // dglokasi
+            // 
+            this.dglokasi.AllowUserToAddRows = false;
+            this.dglokasi.AllowUserToDeleteRows = false;
+            this.dglokasi.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle1.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+            dataGridViewCellStyle1.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.dglokasi.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+            this.dglokasi.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.cLokasi,
+            this.cjmlStok});
+            this.dglokasi.Location = new System.Drawing.Point(424, 275);
+            this.dglokasi.Name = "dglokasi";
+            this.dglokasi.ReadOnly = true;
+            this.dglokasi.RowHeadersWidth = 15;
+            this.dglokasi.Size = new System.Drawing.Size(262, 108);
+            this.dglokasi.TabIndex = 34;
+            this.dglokasi.Visible = false;
+            this.dglokasi.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dglokasi_CellDoubleClick);
+            // 
+            // cLokasi
+            // 
+            this.cLokasi.HeaderText = "Lokasi";
+            this.cLokasi.Name = "cLokasi";
+            this.cLokasi.ReadOnly = true;
+            // 
+            // cjmlStok
+            // 
+            this.cjmlStok.HeaderText = "Stok";
+            this.cjmlStok.Name = "cjmlStok";
+            this.cjmlStok.ReadOnly = true;
+            // 
+            // PembulatanText
+            // 
+            this.PembulatanText.AccessibilityEnabled = true;
+            this.PembulatanText.BeforeTouchSize = new System.Drawing.Size(186, 23);
+            this.PembulatanText.CurrencyDecimalDigits = 0;
+            this.PembulatanText.DecimalValue = new decimal(new int[] {
+        0,
+        0,
+        0,
+        0});
+            this.PembulatanText.Enabled = false;
+            this.PembulatanText.Location = new System.Drawing.Point(721, 69);
+            this.PembulatanText.Name = "PembulatanText";
+            this.PembulatanText.Size = new System.Drawing.Size(204, 23);
+            this.PembulatanText.TabIndex = 36;
+            this.PembulatanText.Text = "Rp0";
+            this.PembulatanText.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.PembulatanText.Visible = false;
+            // 
+            // gradientPanel1
+            // 
+            this.gradientPanel1.Border3DStyle = System.Windows.Forms.Border3DStyle.Raised;
+            this.gradientPanel1.BorderColor = System.Drawing.Color.Green;
+            this.gradientPanel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.gradientPanel1.Controls.Add(this.autoLabel7);
+            this.gradientPanel1.Location = new System.Drawing.Point(14, 548);
+            this.gradientPanel1.Name = "gradientPanel1";
+            this.gradientPanel1.Size = new System.Drawing.Size(568, 39);
+            this.gradientPanel1.TabIndex = 35;
+            // 
+            // autoLabel7
+            // 
+            this.autoLabel7.AutoSize = false;
+            this.autoLabel7.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+            this.autoLabel7.Location = new System.Drawing.Point(15, 8);
+            this.autoLabel7.Name = "autoLabel7";
+            this.autoLabel7.Position = Syncfusion.Windows.Forms.Tools.AutoLabelPosition.Centre;
+            this.autoLabel7.Size = new System.Drawing.Size(537, 19);
+            this.autoLabel7.TabIndex = 36;
+            this.autoLabel7.Text = "F7/Klik Kanan Browse  Data Barang; F8 Edit Nota ; F9 / Alt+S Simpan";
+            this.autoLabel7.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // autoLabel6
+            // 
+            this.autoLabel6.AutoSize = false;
+            this.autoLabel6.Location = new System.Drawing.Point(625, 550);
+            this.autoLabel6.Name = "autoLabel6";
+            this.autoLabel6.Size = new System.Drawing.Size(91, 19);
+            this.autoLabel6.TabIndex = 34;
+            this.autoLabel6.Text = "Diskon %";
+            this.autoLabel6.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // diskonRpDec
+            // 
+            this.diskonRpDec.AccessibilityEnabled = true;
+            this.diskonRpDec.BeforeTouchSize = new System.Drawing.Size(186, 23);
+            this.diskonRpDec.CurrencyDecimalDigits = 0;
+            this.diskonRpDec.DecimalValue = new decimal(new int[] {
+        0,
+        0,
+        0,
+        0});
+            this.diskonRpDec.Enabled = false;
+            this.diskonRpDec.Location = new System.Drawing.Point(777, 548);
+            this.diskonRpDec.Name = "diskonRpDec";
+            this.diskonRpDec.ReadOnly = true;
+            this.diskonRpDec.ReadOnlyBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.diskonRpDec.Size = new System.Drawing.Size(148, 23);
+            this.diskonRpDec.TabIndex = 33;
+            this.diskonRpDec.TabStop = false;
+            this.diskonRpDec.Text = "Rp0";
+            this.diskonRpDec.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // diskonDbl
+            // 
+            this.diskonDbl.AccessibilityEnabled = true;
+            this.diskonDbl.BeforeTouchSize = new System.Drawing.Size(186, 23);
+            this.diskonDbl.Location = new System.Drawing.Point(721, 548);
+            this.diskonDbl.Name = "diskonDbl";
+            this.diskonDbl.ReadOnly = true;
+            this.diskonDbl.ReadOnlyBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.diskonDbl.Size = new System.Drawing.Size(50, 23);
+            this.diskonDbl.TabIndex = 32;
+            this.diskonDbl.TabStop = false;
+            this.diskonDbl.Text = "0,00%";
+            this.diskonDbl.TextChanged += new System.EventHandler(this.diskonDbl_TextChanged);
+            // 
+            // autoLabel5
+            // 
+            this.autoLabel5.AutoSize = false;
+            this.autoLabel5.DX = -95;
+            this.autoLabel5.LabeledControl = this.totalSubtotaldec;
+            this.autoLabel5.Location = new System.Drawing.Point(626, 519);
+            this.autoLabel5.Name = "autoLabel5";
+            this.autoLabel5.Size = new System.Drawing.Size(91, 19);
+            this.autoLabel5.TabIndex = 31;
+            this.autoLabel5.Text = "Subtotal";
+            this.autoLabel5.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // totalSubtotaldec
+            // 
+            this.totalSubtotaldec.AccessibilityEnabled = true;
+            this.totalSubtotaldec.BeforeTouchSize = new System.Drawing.Size(186, 23);
+            this.totalSubtotaldec.CurrencyDecimalDigits = 0;
+            this.totalSubtotaldec.DecimalValue = new decimal(new int[] {
+        0,
+        0,
+        0,
+        0});
+            this.totalSubtotaldec.Enabled = false;
+            this.totalSubtotaldec.Location = new System.Drawing.Point(721, 519);
+            this.totalSubtotaldec.Name = "totalSubtotaldec";
+            this.totalSubtotaldec.ReadOnly = true;
+            this.totalSubtotaldec.ReadOnlyBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.totalSubtotaldec.Size = new System.Drawing.Size(204, 23);
+            this.totalSubtotaldec.TabIndex = 30;
+            this.totalSubtotaldec.TabStop = false;
+            this.totalSubtotaldec.Text = "Rp0";
+            this.totalSubtotaldec.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.totalSubtotaldec.TextChanged += new System.EventHandler(this.totalSubtotaldec_TextChanged);
+            // 
+            // KeteranganText
+            // 
+            this.KeteranganText.BeforeTouchSize = new System.Drawing.Size(186, 23);
+            this.KeteranganText.Location = new System.Drawing.Point(113, 519);
+            this.KeteranganText.Name = "KeteranganText";
+            this.KeteranganText.Size = new System.Drawing.Size(469, 23);
+            this.KeteranganText.TabIndex = 25;
+            // 
+            // autoLabel4
+            // 
+            this.autoLabel4.AutoSize = false;
+            this.autoLabel4.Location = new System.Drawing.Point(14, 519);
+            this.autoLabel4.Name = "autoLabel4";
+            this.autoLabel4.Position = Syncfusion.Windows.Forms.Tools.AutoLabelPosition.Centre;
+            this.autoLabel4.Size = new System.Drawing.Size(100, 19);
+            this.autoLabel4.TabIndex = 24;
+            this.autoLabel4.Text = "Keterangan";
+            this.autoLabel4.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.BackColor = System.Drawing.Color.LightGray;
+            this.groupBox1.Controls.Add(this.tutupBtn);
+            this.groupBox1.Controls.Add(this.hapusBtn);
+            this.groupBox1.Controls.Add(this.simpanBtn);
+            this.groupBox1.Location = new System.Drawing.Point(931, 453);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(279, 116);
+            this.groupBox1.TabIndex = 23;
+            this.groupBox1.TabStop = false;
+            // 
+            // tutupBtn
+            // 
+            this.tutupBtn.AccessibleName = "Button";
+            this.tutupBtn.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.tutupBtn.Font = new System.Drawing.Font("Segoe UI Semibold", 9F);
+            this.tutupBtn.ImageSize = new System.Drawing.Size(24, 24);
+            this.tutupBtn.Location = new System.Drawing.Point(8, 79);
+            this.tutupBtn.Name = "tutupBtn";
+            this.tutupBtn.Size = new System.Drawing.Size(262, 31);
+            this.tutupBtn.TabIndex = 24;
+            this.tutupBtn.Text = "Tutup Form";
+            this.tutupBtn.Click += new System.EventHandler(this.tutupBtn_Click);
+            // 
+            // hapusBtn
+            // 
+            this.hapusBtn.AccessibleName = "Button";
+            this.hapusBtn.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.hapusBtn.Font = new System.Drawing.Font("Segoe UI Semibold", 9F);
+            this.hapusBtn.ImageSize = new System.Drawing.Size(24, 24);
+            this.hapusBtn.Location = new System.Drawing.Point(10, 42);
+            this.hapusBtn.Name = "hapusBtn";
+            this.hapusBtn.Size = new System.Drawing.Size(260, 31);
+            this.hapusBtn.TabIndex = 23;
+            this.hapusBtn.Text = "&Hapus";
+            // 
+            // simpanBtn
+            // 
+            this.simpanBtn.AccessibleName = "Button";
+            this.simpanBtn.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.simpanBtn.Font = new System.Drawing.Font("Segoe UI Semibold", 9F);
+            this.simpanBtn.ImageSize = new System.Drawing.Size(24, 24);
+            this.simpanBtn.Location = new System.Drawing.Point(10, 5);
+            this.simpanBtn.Name = "simpanBtn";
+            this.simpanBtn.Size = new System.Drawing.Size(260, 31);
+            this.simpanBtn.TabIndex = 22;
+            this.simpanBtn.Text = "&Simpan";
+            this.simpanBtn.Click += new System.EventHandler(this.simpanBtn_Click);
+            // 
+            // dgBeli
+            // 
+            this.dgBeli.AllowUserToAddRows = false;
+            this.dgBeli.AllowUserToDeleteRows = false;
+            this.dgBeli.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left)));
+            this.dgBeli.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle2.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+            dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.dgBeli.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
+            this.dgBeli.ColumnHeadersHeight = 31;
+            this.dgBeli.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.c_kodebrg,
+            this.c_namabrg,
+            this.c_satuan,
+            this.c_qty,
+            this.c_harga,
+            this.c_subtotal,
+            this.c_harga_pokok,
+            this.c_subtotal_pokok,
+            this.c_laba,
+            this.clok});
+            this.dgBeli.Location = new System.Drawing.Point(14, 98);
+            this.dgBeli.Name = "dgBeli";
+            this.dgBeli.ReadOnly = true;
+            this.dgBeli.RowHeadersWidth = 15;
+            this.dgBeli.ShowCellToolTips = false;
+            this.dgBeli.Size = new System.Drawing.Size(911, 406);
+            this.dgBeli.TabIndex = 2;
+            this.dgBeli.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgBeli_CellDoubleClick);
+            this.dgBeli.DoubleClick += new System.EventHandler(this.dgBeli_DoubleClick);
+            this.dgBeli.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgBeli_KeyDown);
+            // 
+            // c_kodebrg
+            // 
+            this.c_kodebrg.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
+            dataGridViewCellStyle3.NullValue = "RESEP";
+            this.c_kodebrg.DefaultCellStyle = dataGridViewCellStyle3;
+            this.c_kodebrg.HeaderText = "Kode";
+            this.c_kodebrg.Name = "c_kodebrg";
+            this.c_kodebrg.ReadOnly = true;
+            this.c_kodebrg.ToolTipText = "Klik 2x Mouse Kiri = Edit";
+            this.c_kodebrg.Width = 75;
+            // 
+            // c_namabrg
+            // 
+            this.c_namabrg.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
+            dataGridViewCellStyle4.NullValue = "RESEP";
+            this.c_namabrg.DefaultCellStyle = dataGridViewCellStyle4;
+            this.c_namabrg.HeaderText = "Nama Barang";
+            this.c_namabrg.Name = "c_namabrg";
+            this.c_namabrg.ReadOnly = true;
+            this.c_namabrg.ToolTipText = "Klik 2x Mouse Kiri = Edit";
+            this.c_namabrg.Width = 400;
+            // 
+            // c_satuan
+            // 
+            dataGridViewCellStyle5.NullValue = "RESEP";
+            this.c_satuan.DefaultCellStyle = dataGridViewCellStyle5;
+            this.c_satuan.HeaderText = "Satuan";
+            this.c_satuan.Name = "c_satuan";
+            this.c_satuan.ReadOnly = true;
+            this.c_satuan.ToolTipText = "Klik 2x Mouse Kiri = Edit";
+            // 
+            // c_qty
+            // 
+            this.c_qty.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
+            dataGridViewCellStyle6.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            dataGridViewCellStyle6.Format = "N2";
+            this.c_qty.DefaultCellStyle = dataGridViewCellStyle6;
+            this.c_qty.HeaderText = "Jumlah";
+            this.c_qty.Name = "c_qty";
+            this.c_qty.ReadOnly = true;
+            this.c_qty.ToolTipText = "Klik 2x untuk Ubah Jumlah";
+            this.c_qty.Width = 75;
+            // 
+            // c_harga
+            // 
+            dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle7.Format = "N0";
+            this.c_harga.DefaultCellStyle = dataGridViewCellStyle7;
+            this.c_harga.HeaderText = "Harga (Rp)";
+            this.c_harga.Name = "c_harga";
+            this.c_harga.ReadOnly = true;
+            this.c_harga.ToolTipText = "Klik 2x Mouse Kiri = Edit";
+            // 
+            // c_subtotal
+            // 
+            dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle8.Format = "N0";
+            this.c_subtotal.DefaultCellStyle = dataGridViewCellStyle8;
+            this.c_subtotal.HeaderText = "SubTotal";
+            this.c_subtotal.Name = "c_subtotal";
+            this.c_subtotal.ReadOnly = true;
+            this.c_subtotal.ToolTipText = "Klik 2x Mouse Kiri = Edit";
+            // 
+            // c_harga_pokok
+            // 
+            this.c_harga_pokok.HeaderText = "hargapokok";
+            this.c_harga_pokok.Name = "c_harga_pokok";
+            this.c_harga_pokok.ReadOnly = true;
+            this.c_harga_pokok.Visible = false;
+            // 
+            // c_subtotal_pokok
+            // 
+            this.c_subtotal_pokok.HeaderText = "subtotal_pokok";
+            this.c_subtotal_pokok.Name = "c_subtotal_pokok";
+            this.c_subtotal_pokok.ReadOnly = true;
+            this.c_subtotal_pokok.Visible = false;
+            // 
+            // c_laba
+            // 
+            this.c_laba.HeaderText = "laba";
+            this.c_laba.Name = "c_laba";
+            this.c_laba.ReadOnly = true;
+            this.c_laba.Visible = false;
+            // 
+            // clok
+            // 
+            this.clok.HeaderText = "LokasiStok";
+            this.clok.Name = "clok";
+            this.clok.ReadOnly = true;
+            // 
+            // GrandTotalDec
+            // 
+            this.GrandTotalDec.AccessibilityEnabled = true;
+            this.GrandTotalDec.BeforeTouchSize = new System.Drawing.Size(186, 23);
+            this.GrandTotalDec.CurrencyDecimalDigits = 0;
+            this.GrandTotalDec.DecimalValue = new decimal(new int[] {
+        0,
+        0,
+        0,
+        0});
+            this.GrandTotalDec.Enabled = false;
+            this.GrandTotalDec.Font = new System.Drawing.Font("Segoe UI", 35F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+            this.GrandTotalDec.Location = new System.Drawing.Point(14, 12);
+            this.GrandTotalDec.Name = "GrandTotalDec";
+            this.GrandTotalDec.Size = new System.Drawing.Size(911, 70);
+            this.GrandTotalDec.TabIndex = 1;
+            this.GrandTotalDec.Text = "Rp0";
+            // 
+            // panel2
+            // 
+            this.panel2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left)));
+            this.panel2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
+            this.panel2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel2.Controls.Add(this.dglokasi2);
+            this.panel2.Controls.Add(this.autoLabel8);
+            this.panel2.Controls.Add(this.hargaBeliDec);
+            this.panel2.Controls.Add(this.statusNotaCombo);
+            this.panel2.Controls.Add(this.satuanLabel);
+            this.panel2.Controls.Add(this.addBtn);
+            this.panel2.Controls.Add(this.panel4);
+            this.panel2.Controls.Add(this.namaKonsumenText);
+            this.panel2.Controls.Add(this.autoLabel3);
+            this.panel2.Controls.Add(this.kodeKonsumenText);
+            this.panel2.Controls.Add(this.panel3);
+            this.panel2.Controls.Add(this.autoLabel2);
+            this.panel2.Controls.Add(this.tglJualDT);
+            this.panel2.Controls.Add(this.autoLabel1);
+            this.panel2.Controls.Add(this.noNotaTxt);
+            this.panel2.Controls.Add(this.namaBrgTxt);
+            this.panel2.Controls.Add(this.jumlhDbl);
+            this.panel2.Controls.Add(this.autoLabel15);
+            this.panel2.Controls.Add(this.autoLabel14);
+            this.panel2.Controls.Add(this.hargaJualDec);
+            this.panel2.Controls.Add(this.autoLabel12);
+            this.panel2.Controls.Add(this.kodeBrgTxt);
+            this.panel2.Location = new System.Drawing.Point(931, 12);
+            this.panel2.Name = "panel2";
+            this.panel2.Size = new System.Drawing.Size(279, 440);
+            this.panel2.TabIndex = 0;
+            // 
+            // dglokasi2
+            // 
+            this.dglokasi2.AllowUserToAddRows = false;
+            this.dglokasi2.AllowUserToDeleteRows = false;
+            this.dglokasi2.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle9.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle9.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+            dataGridViewCellStyle9.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle9.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle9.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle9.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.dglokasi2.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle9;
+            this.dglokasi2.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dataGridViewTextBoxColumn1,
+            this.dataGridViewTextBoxColumn2});
+            this.dglokasi2.Location = new System.Drawing.Point(13, 282);
+            this.dglokasi2.Name = "dglokasi2";
+            this.dglokasi2.ReadOnly = true;
+            this.dglokasi2.RowHeadersWidth = 15;
+            this.dglokasi2.Size = new System.Drawing.Size(262, 89);
+            this.dglokasi2.TabIndex = 38;
+            // 
+            // dataGridViewTextBoxColumn1
+            // 
+            this.dataGridViewTextBoxColumn1.HeaderText = "Lokasi";
+            this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
+            this.dataGridViewTextBoxColumn1.ReadOnly = true;
+            // 
+            // dataGridViewTextBoxColumn2
+            // 
+            this.dataGridViewTextBoxColumn2.HeaderText = "Stok";
+            this.dataGridViewTextBoxColumn2.Name = "dataGridViewTextBoxColumn2";
+            this.dataGridViewTextBoxColumn2.ReadOnly = true;
+            // 
+            // autoLabel8
+            // 
+            this.autoLabel8.AutoSize = false;
+            this.autoLabel8.DX = -95;
+            this.autoLabel8.LabeledControl = this.hargaBeliDec;
+            this.autoLabel8.Location = new System.Drawing.Point(22, 228);
+            this.autoLabel8.Name = "autoLabel8";
+            this.autoLabel8.Size = new System.Drawing.Size(91, 19);
+            this.autoLabel8.TabIndex = 35;
+            this.autoLabel8.Text = "Harga Beli Akhir";
+            this.autoLabel8.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // hargaBeliDec
+            // 
+            this.hargaBeliDec.AccessibilityEnabled = true;
+            this.hargaBeliDec.BeforeTouchSize = new System.Drawing.Size(186, 23);
+            this.hargaBeliDec.CurrencyDecimalDigits = 0;
+            this.hargaBeliDec.DecimalValue = new decimal(new int[] {
+        0,
+        0,
+        0,
+        0});
+            this.hargaBeliDec.Location = new System.Drawing.Point(117, 228);
+            this.hargaBeliDec.Name = "hargaBeliDec";
+            this.hargaBeliDec.Size = new System.Drawing.Size(152, 23);
+            this.hargaBeliDec.TabIndex = 34;
+            this.hargaBeliDec.Text = "Rp0";
+            this.hargaBeliDec.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // statusNotaCombo
+            // 
+            this.statusNotaCombo.FormattingEnabled = true;
+            this.statusNotaCombo.Items.AddRange(new object[] {
+            "1",
+            "2"});
+            this.statusNotaCombo.Location = new System.Drawing.Point(244, 102);
+            this.statusNotaCombo.Name = "statusNotaCombo";
+            this.statusNotaCombo.Size = new System.Drawing.Size(30, 23);
+            this.statusNotaCombo.TabIndex = 33;
+            this.statusNotaCombo.Visible = false;
+            // 
+            // satuanLabel
+            // 
+            this.satuanLabel.AutoSize = false;
+            this.satuanLabel.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+            this.satuanLabel.Location = new System.Drawing.Point(203, 281);
+            this.satuanLabel.Name = "satuanLabel";
+            this.satuanLabel.Size = new System.Drawing.Size(69, 19);
+            this.satuanLabel.TabIndex = 29;
+            this.satuanLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // addBtn
+            // 
+            this.addBtn.AccessibleName = "Button";
+            this.addBtn.Font = new System.Drawing.Font("Segoe UI Semibold", 9F);
+            this.addBtn.ImageSize = new System.Drawing.Size(24, 24);
+            this.addBtn.Location = new System.Drawing.Point(14, 403);
+            this.addBtn.Name = "addBtn";
+            this.addBtn.Size = new System.Drawing.Size(260, 31);
+            this.addBtn.Style.Image = ((System.Drawing.Image)(resources.GetObject("resource.Image")));
+            this.addBtn.TabIndex = 5;
+            this.addBtn.Text = "Masuk Nota";
+            this.addBtn.Click += new System.EventHandler(this.addBtn_Click);
+            // 
+            // panel4
+            // 
+            this.panel4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            this.panel4.Location = new System.Drawing.Point(7, 131);
+            this.panel4.Name = "panel4";
+            this.panel4.Size = new System.Drawing.Size(266, 9);
+            this.panel4.TabIndex = 26;
+            // 
+            // namaKonsumenText
+            // 
+            this.namaKonsumenText.BeforeTouchSize = new System.Drawing.Size(186, 23);
+            this.namaKonsumenText.Enabled = false;
+            this.namaKonsumenText.Location = new System.Drawing.Point(13, 102);
+            this.namaKonsumenText.Name = "namaKonsumenText";
+            this.namaKonsumenText.Size = new System.Drawing.Size(229, 23);
+            this.namaKonsumenText.TabIndex = 28;
+            this.namaKonsumenText.Text = "UMUM";
+            // 
+            // autoLabel3
+            // 
+            this.autoLabel3.AutoSize = false;
+            this.autoLabel3.DX = -104;
+            this.autoLabel3.LabeledControl = this.kodeKonsumenText;
+            this.autoLabel3.Location = new System.Drawing.Point(12, 73);
+            this.autoLabel3.Name = "autoLabel3";
+            this.autoLabel3.Size = new System.Drawing.Size(100, 19);
+            this.autoLabel3.TabIndex = 27;
+            this.autoLabel3.Text = "Konsumen";
+            this.autoLabel3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.autoLabel3.DoubleClick += new System.EventHandler(this.autoLabel3_DoubleClick);
+            // 
+            // kodeKonsumenText
+            // 
+            this.kodeKonsumenText.BeforeTouchSize = new System.Drawing.Size(186, 23);
+            this.kodeKonsumenText.Location = new System.Drawing.Point(116, 73);
+            this.kodeKonsumenText.Name = "kodeKonsumenText";
+            this.kodeKonsumenText.Size = new System.Drawing.Size(158, 23);
+            this.kodeKonsumenText.TabIndex = 0;
+            this.kodeKonsumenText.Text = "001";
+            this.kodeKonsumenText.TextChanged += new System.EventHandler(this.kodeKonsumenText_TextChanged);
+            this.kodeKonsumenText.KeyDown += new System.Windows.Forms.KeyEventHandler(this.kodeKonsumenText_KeyDown);
+            this.kodeKonsumenText.Leave += new System.EventHandler(this.kodeKonsumenText_Leave);
+            // 
+            // panel3
+            // 
+            this.panel3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            this.panel3.Location = new System.Drawing.Point(6, 58);
+            this.panel3.Name = "panel3";
+            this.panel3.Size = new System.Drawing.Size(266, 9);
+            this.panel3.TabIndex = 25;
+            // 
+            // autoLabel2
+            // 
+            this.autoLabel2.AutoSize = false;
+            this.autoLabel2.Location = new System.Drawing.Point(13, 31);
+            this.autoLabel2.Name = "autoLabel2";
+            this.autoLabel2.Size = new System.Drawing.Size(100, 19);
+            this.autoLabel2.TabIndex = 24;
+            this.autoLabel2.Text = "Tanggal";
+            this.autoLabel2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // tglJualDT
+            // 
+            this.tglJualDT.CustomFormat = "dd-MM-yyyy HH:mm";
+            this.tglJualDT.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.tglJualDT.Location = new System.Drawing.Point(117, 31);
+            this.tglJualDT.Name = "tglJualDT";
+            this.tglJualDT.Size = new System.Drawing.Size(156, 23);
+            this.tglJualDT.TabIndex = 23;
+            // 
+            // autoLabel1
+            // 
+            this.autoLabel1.AutoSize = false;
+            this.autoLabel1.DX = -104;
+            this.autoLabel1.LabeledControl = this.noNotaTxt;
+            this.autoLabel1.Location = new System.Drawing.Point(13, 2);
+            this.autoLabel1.Name = "autoLabel1";
+            this.autoLabel1.Size = new System.Drawing.Size(100, 19);
+            this.autoLabel1.TabIndex = 22;
+            this.autoLabel1.Text = "No. Nota";
+            this.autoLabel1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // noNotaTxt
+            // 
+            this.noNotaTxt.BeforeTouchSize = new System.Drawing.Size(186, 23);
+            this.noNotaTxt.Enabled = false;
+            this.noNotaTxt.Location = new System.Drawing.Point(117, 2);
+            this.noNotaTxt.Name = "noNotaTxt";
+            this.noNotaTxt.Size = new System.Drawing.Size(105, 23);
+            this.noNotaTxt.TabIndex = 21;
+            this.noNotaTxt.Text = "BARU";
+            // 
+            // namaBrgTxt
+            // 
+            this.namaBrgTxt.BeforeTouchSize = new System.Drawing.Size(186, 23);
+            this.namaBrgTxt.Enabled = false;
+            this.namaBrgTxt.Location = new System.Drawing.Point(11, 179);
+            this.namaBrgTxt.Multiline = true;
+            this.namaBrgTxt.Name = "namaBrgTxt";
+            this.namaBrgTxt.Size = new System.Drawing.Size(260, 45);
+            this.namaBrgTxt.TabIndex = 2;
+            // 
+            // jumlhDbl
+            // 
+            this.jumlhDbl.AccessibilityEnabled = true;
+            this.jumlhDbl.BeforeTouchSize = new System.Drawing.Size(186, 23);
+            this.jumlhDbl.DoubleValue = 0D;
+            this.jumlhDbl.Location = new System.Drawing.Point(115, 374);
+            this.jumlhDbl.Name = "jumlhDbl";
+            this.jumlhDbl.Size = new System.Drawing.Size(154, 23);
+            this.jumlhDbl.TabIndex = 4;
+            this.jumlhDbl.Text = "0,00";
+            this.jumlhDbl.KeyDown += new System.Windows.Forms.KeyEventHandler(this.jumlhDbl_KeyDown);
+            // 
+            // autoLabel15
+            // 
+            this.autoLabel15.AutoSize = false;
+            this.autoLabel15.DX = -104;
+            this.autoLabel15.DY = -1;
+            this.autoLabel15.LabeledControl = this.jumlhDbl;
+            this.autoLabel15.Location = new System.Drawing.Point(11, 373);
+            this.autoLabel15.Name = "autoLabel15";
+            this.autoLabel15.Size = new System.Drawing.Size(89, 19);
+            this.autoLabel15.TabIndex = 19;
+            this.autoLabel15.Text = "Jumlah";
+            this.autoLabel15.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // autoLabel14
+            // 
+            this.autoLabel14.AutoSize = false;
+            this.autoLabel14.DX = -95;
+            this.autoLabel14.LabeledControl = this.hargaJualDec;
+            this.autoLabel14.Location = new System.Drawing.Point(20, 252);
+            this.autoLabel14.Name = "autoLabel14";
+            this.autoLabel14.Size = new System.Drawing.Size(91, 19);
+            this.autoLabel14.TabIndex = 18;
+            this.autoLabel14.Text = "Harga Jual";
+            this.autoLabel14.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // hargaJualDec
+            // 
+            this.hargaJualDec.AccessibilityEnabled = true;
+            this.hargaJualDec.BeforeTouchSize = new System.Drawing.Size(186, 23);
+            this.hargaJualDec.CurrencyDecimalDigits = 0;
+            this.hargaJualDec.DecimalValue = new decimal(new int[] {
+        0,
+        0,
+        0,
+        0});
+            this.hargaJualDec.Location = new System.Drawing.Point(115, 252);
+            this.hargaJualDec.Name = "hargaJualDec";
+            this.hargaJualDec.Size = new System.Drawing.Size(156, 23);
+            this.hargaJualDec.TabIndex = 3;
+            this.hargaJualDec.Text = "Rp0";
+            this.hargaJualDec.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // autoLabel12
+            // 
+            this.autoLabel12.AutoSize = false;
+            this.autoLabel12.DX = -78;
+            this.autoLabel12.LabeledControl = this.kodeBrgTxt;
+            this.autoLabel12.Location = new System.Drawing.Point(7, 150);
+            this.autoLabel12.Name = "autoLabel12";
+            this.autoLabel12.Size = new System.Drawing.Size(74, 19);
+            this.autoLabel12.TabIndex = 16;
+            this.autoLabel12.Text = "Kode Barang";
+            this.autoLabel12.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // kodeBrgTxt
+            // 
+            this.kodeBrgTxt.BeforeTouchSize = new System.Drawing.Size(186, 23);
+            this.kodeBrgTxt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.kodeBrgTxt.Location = new System.Drawing.Point(85, 150);
+            this.kodeBrgTxt.Name = "kodeBrgTxt";
+            this.kodeBrgTxt.Size = new System.Drawing.Size(186, 23);
+            this.kodeBrgTxt.TabIndex = 1;
+            this.kodeBrgTxt.KeyDown += new System.Windows.Forms.KeyEventHandler(this.kodeBrgTxt_KeyDown);
+            // 
+            // PenjualanForm
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.ClientSize = new System.Drawing.Size(1230, 608);
+            this.Controls.Add(this.panel1);
+            this.KeyPreview = true;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "PenjualanForm";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Style.MdiChild.IconHorizontalAlignment = System.Windows.Forms.HorizontalAlignment.Center;
+            this.Style.MdiChild.IconVerticalAlignment = System.Windows.Forms.VisualStyles.VerticalAlignment.Center;
+            this.Text = "Transaksi Penjualan";
+            this.Load += new System.EventHandler(this.PenjualanForm_Load);
+            this.panel1.ResumeLayout(false);
+            this.panel1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.totalPokok)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dglokasi)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PembulatanText)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gradientPanel1)).EndInit();
+            this.gradientPanel1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.diskonRpDec)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.diskonDbl)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.totalSubtotaldec)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.KeteranganText)).EndInit();
+            this.groupBox1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.dgBeli)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.GrandTotalDec)).EndInit();
+            this.panel2.ResumeLayout(false);
+            this.panel2.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dglokasi2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.hargaBeliDec)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.namaKonsumenText)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.kodeKonsumenText)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.noNotaTxt)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.namaBrgTxt)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.jumlhDbl)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.hargaJualDec)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.kodeBrgTxt)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+        #endregion
+    }
+}
