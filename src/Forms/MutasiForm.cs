@@ -31,7 +31,7 @@ namespace SoftwareApotek.Forms
             BarangModel bm = new BarangModel();
             if (e.KeyCode == Keys.F7)
             {
-                Barang.tampilbarang tb = new Barang.tampilbarang();
+                Barang.tampilBarangB tb = new Barang.tampilBarangB();
                 tb.ShowDialog();
                 this.kodebrg.Text = tb.kodeBarang;
                 bm = bc.cariBarang(this.kodebrg.Text);

@@ -1,4 +1,5 @@
 using Microsoft.Reporting.WinForms;
+using SoftwareApotek.Forms.Barang;
 using Syncfusion.WinForms.Controls;
 using System;
 using System.ComponentModel;

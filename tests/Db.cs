@@ -1,0 +1,41 @@
+using Dapper;
+using MySqlConnector;
+using SoftwareApotek.Class;
+
+namespace SoftwareApotek.Tests
+{
+    /// <summary>Points the program at the test database that scripts/test.sh loads.</summary>
+    public static class Db
+    {
+        static Db()
+        {
+            VarGlobal.Constring = "Server=127.0.0.1;Port=3306;Database=apotek_test;User ID=apotek;Password=apotek;AllowUserVariables=true;ConvertZeroDateTime=true";
+        }
+
+        public static MySqlConnection Open()
+        {
+            var con = new MySqlConnection(VarGlobal.Constring);
+            con.Open();
+            return con;
+        }
+
+        public static T Scalar<T>(string sql, object param = null)
+        {
+            using (var con = Open()) return con.ExecuteScalar<T>(sql, param);
+        }
+
+        public static void Exec(string sql, object param = null)
+        {
+            using (var con = Open()) con.Execute(sql, param);
+        }
+
+        /// <summary>A fresh active item with its supplier and the given stock per location.</summary>
+        public static void Barang(string kode, double toko = 0, double rumah = 0, double gudang = 0, decimal hargaJual = 1000, decimal hargaBeli = 600)
+        {
+            Exec("INSERT IGNORE INTO tb_supplier SET kode_supplier='SUP1', nama='Supplier Satu'");
+            Exec("DELETE FROM barang WHERE kode_inventory=@kode", new { kode });
+            Exec("INSERT INTO barang SET kode_inventory=@kode, nama_barang=@nama, merk='M', aplikasi_barang='obat', satuan='PCS', kd_supplier='SUP1', stok_toko=@toko, stok_rumah=@rumah, stok_gudang=@gudang, harga_jual=@hargaJual, harga_beli_akhir=@hargaBeli, tgl_daftar=NOW()",
+                new { kode, nama = "Barang " + kode, toko, rumah, gudang, hargaJual, hargaBeli });
+        }
+    }
+}

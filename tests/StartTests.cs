@@ -1,0 +1,20 @@
+using SoftwareApotek.Class;
+using Xunit;
+
+namespace SoftwareApotek.Tests
+{
+    public class StartTests
+    {
+        static StartTests() { Db.Scalar<int>("SELECT 1"); }
+
+        [Fact]
+        public void LoginAcceptsTheFirstAccountAndRefusesAWrongPassword()
+        {
+            var op = new OperatorClass();
+            tb_operator admin = op.login("admin", "12345");
+            Assert.Equal("admin", admin.username);
+            Assert.Equal("OWNER", admin.divisi);
+            Assert.Null(op.login("admin", "salah"));
+        }
+    }
+}
