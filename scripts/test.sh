@@ -4,4 +4,5 @@ set -e
 cd "$(dirname "$0")/.."
 bash scripts/db.sh apotek_test fresh
 export MONO_IOMAP=all
-dotnet test tests/SoftwareApotek.Tests.csproj
+# The screens' own code runs in the tests, so they get a display.
+xvfb-run -a dotnet test tests/SoftwareApotek.Tests.csproj

@@ -19,8 +19,10 @@ namespace Syncfusion.Windows.Forms.Tools
         public AutoLabelPosition Position { get; set; }
     }
 
-    public class GradientPanel : Panel
+    public class GradientPanel : Panel, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public Border3DStyle Border3DStyle { get; set; }
         public Color BorderColor { get; set; }
     }
@@ -98,7 +100,7 @@ namespace Syncfusion.Windows.Forms.Tools
     public class PercentTextBox : NumberTextBox
     {
         public double DoubleValue { get => (double)Nilai; set => Nilai = (decimal)value; }
-        protected override string Tampil(decimal value) => (value * 100).ToString("N2") + " %";
+        protected override string Tampil(decimal value) => (value * 100).ToString("N2") + "%";
         protected override decimal Baca(decimal angka) => angka / 100;
     }
 }

@@ -1,6 +1,9 @@
 using Dapper;
 using MySqlConnector;
 using SoftwareApotek.Class;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace SoftwareApotek.Tests
 {

@@ -50,6 +50,8 @@ namespace SoftwareApotek.Forms
             panel1.FlowDirection = FlowDirection.TopDown;
             panel1.Name = "panel1";
             panel1.Padding = new Padding(15);
+            Tambah("Penjualan", () => new PenjualanForm());
+            Tambah("Penjualan MU", () => new PenjualanFormMU());
             Tambah("Mutasi Stok", () => new MutasiForm());
             // 
             // MenuForm

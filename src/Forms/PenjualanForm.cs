@@ -3,11 +3,6 @@
 #pragma warning disable CS8632
 using Syncfusion.Windows.Forms;
 using Syncfusion.WinForms.Controls;
-using Syncfusion.WinForms.DataGrid;
-using Syncfusion.WinForms.DataGrid.Enums;
-using Syncfusion.WinForms.GridCommon.ScrollAxis;
-using Syncfusion.WinForms.ListView;
-using Syncfusion.WinForms.ListView.Enums;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -478,6 +473,7 @@ namespace SoftwareApotek.Forms
                 var i = dgBeli.CurrentCell.RowIndex;
                 var kd_ = dgBeli[c_kodebrg.Index, i].Value.ToString();
                 var s = barangClass.GetStokAkhir(kd_);
+                dglokasi.Rows.Clear();
                 dglokasi.Rows.Add(new string[] { "Stok Toko", s.stok_toko.ToString() });
                 dglokasi.Rows.Add(new string[] { "Stok Rumah", s.stok_rumah.ToString() });
                 dglokasi.Rows.Add(new string[] { "Stok Gudang", s.stok_gudang.ToString() });
@@ -918,7 +914,7 @@ namespace SoftwareApotek.Forms
             this.dgBeli.Size = new System.Drawing.Size(911, 406);
             this.dgBeli.TabIndex = 2;
             this.dgBeli.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgBeli_CellDoubleClick);
-            this.dgBeli.DoubleClick += new System.EventHandler(this.dgBeli_DoubleClick);
+            this.dgBeli.DoubleClick += new System.EventHandler(this.dgBeli_DoubleClick_1);
             this.dgBeli.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgBeli_KeyDown);
             // 
             // c_kodebrg

@@ -468,6 +468,7 @@ namespace SoftwareApotek.Forms {
                 int i = dgBeli.CurrentCell.RowIndex;
                 string kodbrg = dgBeli[c_kodebrg.Index, i].Value.ToString();
                 SoftwareApotek.Class.StokAkhir stok = barangClass.GetStokAkhir(kodbrg);
+                this.dglokasi.Rows.Clear();
                 this.dglokasi.Rows.Add("Stok Toko", stok.stok_toko.ToString());
                 this.dglokasi.Rows.Add("Stok Rumah", stok.stok_rumah.ToString());
                 this.dglokasi.Rows.Add("Stok Gudang", stok.stok_gudang.ToString());
@@ -925,7 +926,7 @@ namespace SoftwareApotek.Forms {
             this.dgBeli.Size = new System.Drawing.Size(911, 406);
             this.dgBeli.TabIndex = 2;
             this.dgBeli.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgBeli_CellDoubleClick);
-            this.dgBeli.DoubleClick += new System.EventHandler(this.dgBeli_DoubleClick);
+            this.dgBeli.DoubleClick += new System.EventHandler(this.dgBeli_DoubleClick_1);
             this.dgBeli.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgBeli_KeyDown);
             // 
             // GrandTotalDec
