@@ -78,6 +78,7 @@ namespace Microsoft.Reporting.WinForms
                 };
                 isi.Controls.Add(grid);
                 grid.DataSource = ds.Value;
+                grid.AutoResizeColumns();
             }
             isi.ResumeLayout();
         }

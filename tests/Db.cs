@@ -1,3 +1,7 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Dapper;
 using MySqlConnector;
 using SoftwareApotek.Class;
@@ -30,6 +34,31 @@ namespace SoftwareApotek.Tests
         public static void Exec(string sql, object param = null)
         {
             using (var con = Open()) con.Execute(sql, param);
+        }
+
+        /// <summary>Calls a screen's private handler as its control would.</summary>
+        public static object Panggil(object layar, string nama, params object[] args)
+        {
+            return layar.GetType().GetMethod(nama, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(layar, args);
+        }
+
+        /// <summary>A screen's control or field.</summary>
+        public static T Isi<T>(object layar, string nama)
+        {
+            return (T)layar.GetType().GetField(nama, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(layar);
+        }
+
+        /// <summary>Runs aksi, answering every message box that it shows with its default button.</summary>
+        public static void JawabPesan(Action aksi)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.GetType().Name.Contains("MessageBox")) f.Close();
+            };
+            timer.Start();
+            try { aksi(); } finally { timer.Stop(); }
         }
 
         /// <summary>A fresh active item with its supplier and the given stock per location.</summary>

@@ -132,7 +132,7 @@ namespace SoftwareApotek.Class
         /// </summary>
         public List<ModelRekapBarang> GetBarangRekapClass()
         {
-            string url = "https://stock.example/rekap";
+            string url = System.Configuration.ConfigurationManager.AppSettings["RekapUrl"];
             using (var httpClient = new HttpClient())
             {
                 HttpResponseMessage response = httpClient.GetAsync(url).Result;

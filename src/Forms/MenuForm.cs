@@ -53,6 +53,7 @@ namespace SoftwareApotek.Forms
             Tambah("Penjualan", () => new PenjualanForm());
             Tambah("Penjualan MU", () => new PenjualanFormMU());
             Tambah("Mutasi Stok", () => new MutasiForm());
+            Tambah("Analisa Stok", () => new Stok.AnalisaStokForm());
             // 
             // MenuForm
             // 

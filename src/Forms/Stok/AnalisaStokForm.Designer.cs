@@ -1,3 +1,5 @@
+using SoftwareApotek.Forms.Barang;
+
 namespace SoftwareApotek.Forms.Stok
 {
     partial class AnalisaStokForm

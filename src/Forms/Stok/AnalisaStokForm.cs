@@ -132,7 +132,7 @@ namespace SoftwareApotek.Forms.Stok
                 return results.Result;
             });
             dgBarang.DataSource = kartuStokBarang;
-            RptAnalisaStok rptHargaBarang = new RptAnalisaStok();
+            AnalisaRekap rptHargaBarang = new AnalisaRekap();
             rptHargaBarang.judul = "Stok0";
             rptHargaBarang.data = kartuStokBarang;
             // The report gets the same table the grid now shows.
@@ -150,7 +150,7 @@ namespace SoftwareApotek.Forms.Stok
                 return results.Result;
             });
             dgBarang.DataSource = kartuStokBarang;
-            RptAnalisaStok rptHargaBarang = new RptAnalisaStok();
+            AnalisaRekap rptHargaBarang = new AnalisaRekap();
             rptHargaBarang.judul = "Expired 6 Bulan Lagi";
             rptHargaBarang.data = kartuStokBarang;
             rptHargaBarang.ShowDialog();
@@ -168,7 +168,7 @@ namespace SoftwareApotek.Forms.Stok
                 return results.Result;
             });
             dgBarang.DataSource = kartuStokBarang;
-            RptAnalisaStok rptHargaBarang = new RptAnalisaStok();
+            AnalisaRekap rptHargaBarang = new AnalisaRekap();
             rptHargaBarang.judul = "Nilai AnalisaStok";
             rptHargaBarang.data = kartuStokBarang;
             rptHargaBarang.ShowDialog();
@@ -241,7 +241,7 @@ namespace SoftwareApotek.Forms.Stok
 
         private void sfButton3_Click(object sender, EventArgs e)
         {
-            RptAnalisaStok rpt = new RptAnalisaStok();
+            AnalisaRekap rpt = new AnalisaRekap();
             rpt.judul = "Daftar Barang";
             // The cast holds only once a load has replaced the designer's BindingSource with a
             // DataTable.
@@ -251,7 +251,7 @@ namespace SoftwareApotek.Forms.Stok
 
         private void ReOrderStokBtn_Click(object sender, EventArgs e)
         {
-            RptAnalisaStok rpt = new RptAnalisaStok();
+            AnalisaRekap rpt = new AnalisaRekap();
             rpt.judul = "Reorder";
             rpt.data = (DataTable)dgBarang.DataSource;
             rpt.ShowDialog();
@@ -284,9 +284,9 @@ namespace SoftwareApotek.Forms.Stok
             // Only owners open the manual edit form. The grid is reloaded afterwards to show its
             // changes.
             if (VarGlobal.Divisi != "OWNER") return;
-            var stokForm = new Barang.RubahManual();
+            var stokForm = new PenyesuaianStokForm();
             // Column 0 is kode_inventory.
-            stokForm.kode_invetory = dgBarang[0, e.RowIndex].Value.ToString();
+            stokForm.kodeBarang = dgBarang[0, e.RowIndex].Value.ToString();
             stokForm.ShowDialog();
             await GetAnalisa(cariBrgTxt.Text);
         }
@@ -706,6 +706,8 @@ namespace SoftwareApotek.Forms.Stok
 
                     }
                         track_eror = "Supplier";
+                        if (!supplier.KodeSudahAda(sp).Result)
+                            supplier.Insert(tb_Supplier);
                         track_eror = "Barang";
                         if (tb != null)
                             insert.InsertImpor(tb);
@@ -753,7 +755,7 @@ namespace SoftwareApotek.Forms.Stok
         {
             dg2.Visible = false;
             dgBarang.Visible = true;
-            RptAnalisaStok rpt = new RptAnalisaStok();
+            AnalisaRekap rpt = new AnalisaRekap();
             rpt.judul = "Data barang";
             // The same DataTable cast applies here. dgBarang is shown and dg2 hidden so the
             // printed table matches the visible grid.
@@ -771,8 +773,8 @@ namespace SoftwareApotek.Forms.Stok
             int row = dgBarang.CurrentCell.RowIndex;
             int col = dgBarang.CurrentCell.ColumnIndex;
             string kode = dgBarang[0, dgBarang.CurrentCell.RowIndex].Value.ToString();
-            RubahManual rm = new RubahManual();
-            rm.kode_invetory = kode;
+            PenyesuaianStokForm rm = new PenyesuaianStokForm();
+            rm.kodeBarang = kode;
             rm.ShowDialog();
             await GetAnalisa(cariBrgTxt.Text);
             // Restores the selection after the reload; a current cell must exist before the click.
