@@ -103,8 +103,8 @@ namespace SoftwareApotek.Tests
             System.Threading.Tasks.Task.Run(() => Db.Panggil(form, "backgroundWorker1_DoWork", null, null)).Wait();
 #pragma warning restore xUnit1031
             Assert.Equal("IM1 5 0 0,IM2 0 3 0,IM3 1 0 9", Db.Scalar<string>("SELECT GROUP_CONCAT(CONCAT(kode_inventory,' ',stok_toko,' ',stok_rumah,' ',stok_gudang) ORDER BY kode_inventory) FROM barang WHERE kode_inventory LIKE 'IM_'"));
-            Assert.Equal(5, Db.Scalar<double>("SELECT masuk FROM tb_kartu_stok1 WHERE kode_inventory='IM1' AND transaksi='StokAwal'"));
-            Assert.Equal(9, Db.Scalar<double>("SELECT masuk FROM tb_kartu_stok3 WHERE kode_inventory='IM3' AND transaksi='StokAwal'"));
+            Assert.Equal(5, Db.Scalar<double>("SELECT masuk FROM tb_kartu_stok1 WHERE kode_inventory='IM1' AND transaksi='Stok Awal'"));
+            Assert.Equal(9, Db.Scalar<double>("SELECT masuk FROM tb_kartu_stok3 WHERE kode_inventory='IM3' AND transaksi='Stok Awal'"));
             Assert.Equal("IMP", Db.Scalar<string>("SELECT nama FROM tb_supplier WHERE kode_supplier='IMP'"));
             Assert.Equal("Tetap", Db.Scalar<string>("SELECT nama FROM tb_supplier WHERE kode_supplier='SUP1'"));
             // The list joins tb_supplier, so the saved supplier brings the new items into it.

@@ -54,6 +54,8 @@ namespace SoftwareApotek.Forms
             Tambah("Penjualan MU", () => new PenjualanFormMU());
             Tambah("Mutasi Stok", () => new MutasiForm());
             Tambah("Analisa Stok", () => new Stok.AnalisaStokForm());
+            Tambah("Laporan Pembelian", () => new Pembelian.PembelianLaporanForm());
+            Tambah("Laba Rugi", () => new LabaRugiForm());
             // 
             // MenuForm
             // 

@@ -491,8 +491,9 @@ namespace SoftwareApotek.Forms.Stok
                 double stok_gudang = 0;
                 double stok_rumah = 0;
                 // Columns F, H and J hold opening stock for Toko, Rumah and Gudang. Any non-empty
-                // cell, "0" included, creates an opening stock-card entry ("Awal" / "StokAwal")
-                // for that site. A blank cell creates none and leaves that stock at 0.
+                // cell, "0" included, creates an opening stock-card entry ("Awal" / "Stok Awal",
+                // which LabaRugi values as opening stock) for that site. A blank cell creates none
+                // and leaves that stock at 0.
                 if (!string.IsNullOrEmpty(worksheet.Cell(string.Format("F{0}", x)).GetValue<string>()))
                 {
                     stok_toko = worksheet.Cell(string.Format("F{0}", x)).GetValue<double>();
@@ -508,7 +509,7 @@ namespace SoftwareApotek.Forms.Stok
                         no_nota = "Awal",
                         harga_beli = hb_akhir,
                         supplier = sp,
-                        transaksi = "StokAwal"
+                        transaksi = "Stok Awal"
                     };
                     
                 }
@@ -527,7 +528,7 @@ namespace SoftwareApotek.Forms.Stok
                         no_nota = "Awal",
                         harga_beli = hb_akhir,
                         supplier = sp,
-                        transaksi = "StokAwal"
+                        transaksi = "Stok Awal"
 
                     };
                 }
@@ -546,7 +547,7 @@ namespace SoftwareApotek.Forms.Stok
                         no_nota = "Awal",
                         harga_beli = hb_akhir,
                         supplier = sp,
-                        transaksi = "StokAwal"
+                        transaksi = "Stok Awal"
                     };
                 }
                 double jml_order = 0;
