@@ -67,8 +67,8 @@ namespace SoftwareApotek.Tests
         [Fact]
         public void ImportAddsTheItemsTheirOpeningCardsAndTheirSupplier()
         {
-            Db.Exec("DELETE FROM tb_supplier WHERE kode_supplier IN ('IMP','SUP1')");
-            Db.Exec("INSERT INTO tb_supplier SET kode_supplier='SUP1', nama='Tetap'");
+            Db.Exec("DELETE FROM tb_supplier WHERE kode_supplier IN ('IMP','SUPT')");
+            Db.Exec("INSERT INTO tb_supplier SET kode_supplier='SUPT', nama='Tetap'");
             string file = Path.Combine(Path.GetTempPath(), "impor-test.xlsx");
             using (var wb = new XLWorkbook())
             {
@@ -78,7 +78,7 @@ namespace SoftwareApotek.Tests
                 {
                     new[] { "IM1", "Obat Satu", "IMP", "5", "", "" },
                     new[] { "IM2", "Obat Dua", "IMP", "", "3", "" },
-                    new[] { "IM3", "Obat Tiga", "SUP1", "1", "", "9" },
+                    new[] { "IM3", "Obat Tiga", "SUPT", "1", "", "9" },
                 };
                 for (int i = 0; i < baris.Length; i++)
                 {
@@ -106,7 +106,7 @@ namespace SoftwareApotek.Tests
             Assert.Equal(5, Db.Scalar<double>("SELECT masuk FROM tb_kartu_stok1 WHERE kode_inventory='IM1' AND transaksi='Stok Awal'"));
             Assert.Equal(9, Db.Scalar<double>("SELECT masuk FROM tb_kartu_stok3 WHERE kode_inventory='IM3' AND transaksi='Stok Awal'"));
             Assert.Equal("IMP", Db.Scalar<string>("SELECT nama FROM tb_supplier WHERE kode_supplier='IMP'"));
-            Assert.Equal("Tetap", Db.Scalar<string>("SELECT nama FROM tb_supplier WHERE kode_supplier='SUP1'"));
+            Assert.Equal("Tetap", Db.Scalar<string>("SELECT nama FROM tb_supplier WHERE kode_supplier='SUPT'"));
             // The list joins tb_supplier, so the saved supplier brings the new items into it.
             Assert.Equal(2, new BarangClass().GetBarangAnalisaStok("", "IMP").Rows.Count);
         }

@@ -65,7 +65,7 @@ namespace SoftwareApotek.Tests
         public static void Barang(string kode, double toko = 0, double rumah = 0, double gudang = 0, decimal hargaJual = 1000, decimal hargaBeli = 600)
         {
             Exec("INSERT IGNORE INTO tb_supplier SET kode_supplier='SUP1', nama='Supplier Satu'");
-            Exec("DELETE FROM barang WHERE kode_inventory=@kode", new { kode });
+            Exec("DELETE FROM barang WHERE kode_inventory=@kode; DELETE FROM tb_kartu_stok1 WHERE kode_inventory=@kode; DELETE FROM tb_kartu_stok2 WHERE kode_inventory=@kode; DELETE FROM tb_kartu_stok3 WHERE kode_inventory=@kode", new { kode });
             Exec("INSERT INTO barang SET kode_inventory=@kode, nama_barang=@nama, merk='M', aplikasi_barang='obat', satuan='PCS', kd_supplier='SUP1', stok_toko=@toko, stok_rumah=@rumah, stok_gudang=@gudang, harga_jual=@hargaJual, harga_beli_akhir=@hargaBeli, tgl_daftar=NOW()",
                 new { kode, nama = "Barang " + kode, toko, rumah, gudang, hargaJual, hargaBeli });
         }

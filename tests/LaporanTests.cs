@@ -78,7 +78,8 @@ namespace SoftwareApotek.Tests
             Db.Exec("DELETE FROM tb_laba_rugi WHERE periode=2033");
             Db.Exec("DELETE FROM tb_jual WHERE no_nota LIKE '0LR-%'");
             Db.Exec("INSERT INTO tb_jual (no_nota,tgl_nota,grand_total) VALUES ('0LR-1','2033-01-01 08:00',100000),('0LR-2','2033-12-31 20:00',50000),('0LR-3','2034-01-01 00:10',7000)");
-            Db.Exec(@"INSERT INTO tb_biaya (tanggal,total_biaya) VALUES ('2033-06-01',60000);
+            Db.Exec(@"DELETE tb_biaya_detail FROM tb_biaya_detail JOIN tb_biaya USING (id_biaya) WHERE YEAR(tanggal)=2033;
+                INSERT INTO tb_biaya (tanggal,total_biaya) VALUES ('2033-06-01',60000);
                 INSERT INTO tb_biaya_detail (id_biaya,keterangan,jumlah) VALUES (LAST_INSERT_ID(),'Listrik',40000),(LAST_INSERT_ID(),'Air',20000)");
             var lb = new LabaRugi();
             var lr = new tb_laba_rugi { periode = 2033 };

@@ -27,7 +27,7 @@ namespace SoftwareApotek.Class
         {
             string sql = "insert tb_jurnal set tanggal=@tanggal,no_referensi=@no_referensi,no_akun=@no_akun," +
                 "  debet=@debet,kredit=@kredit,transaksi=@transaksi";
-            con.Execute(sql, _Jurnals);
+            con.Execute(sql, _Jurnals, trans);
         }
     }
 
