@@ -9,7 +9,6 @@ need=""
 command -v mono >/dev/null || need="$need mono-devel"
 command -v mariadbd >/dev/null || need="$need mariadb-server"
 command -v Xvfb >/dev/null || need="$need xvfb"
-command -v xdg-open >/dev/null || need="$need xdg-utils"
 command -v curl >/dev/null || need="$need curl"
 if [ -n "$need" ]; then
   apt-get update -qq

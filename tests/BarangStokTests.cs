@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
 using SoftwareApotek.Class;
+using SoftwareApotek.Forms.Barang;
 using Xunit;
 
 namespace SoftwareApotek.Tests
@@ -91,11 +93,11 @@ namespace SoftwareApotek.Tests
         [Fact]
         public void ItemQueriesFindWhatTheirFiltersDescribe()
         {
-            Db.Barang("BQ-1", toko: 0);
-            Db.Exec("UPDATE barang SET merk='MerkQ', stok=5, tgl_expired=DATE_ADD(CURDATE(), INTERVAL 1 MONTH), kd_supplier='SUPQ' WHERE kode_inventory='BQ-1'");
+            Db.Barang("BQ-1", rumah: 2, gudang: 3);
+            Db.Exec("UPDATE barang SET merk='MerkQ', tgl_expired=DATE_ADD(CURDATE(), INTERVAL 1 MONTH), kd_supplier='SUPQ' WHERE kode_inventory='BQ-1'");
             Db.Exec("INSERT IGNORE INTO tb_supplier SET kode_supplier='SUPQ', nama='Q'");
-            Db.Barang("BQ-2", toko: 1);
-            Db.Exec("UPDATE barang SET stok=0, nama_barang='Kosong Sekali' WHERE kode_inventory='BQ-2'");
+            Db.Barang("BQ-2");
+            Db.Exec("UPDATE barang SET nama_barang='Kosong Sekali' WHERE kode_inventory='BQ-2'");
             var bc = new BarangClass();
             Func<DataTable, IEnumerable<string>> kode = dt => dt.Rows.Cast<DataRow>().Select(r => r[0].ToString());
 
@@ -107,18 +109,39 @@ namespace SoftwareApotek.Tests
             Assert.Contains("BQ-1", kode(bc.GetDataTableAsync("", "SUPQ").Result));
             Assert.Contains("BQ-1", kode(bc.GetDataTableAsync(0L).Result));
             // Items whose three stocks add up to zero.
-            Assert.Contains("BQ-1", kode(bc.GetDataTableAsync(0L, 0d).Result));
-            Assert.DoesNotContain("BQ-2", kode(bc.GetDataTableAsync(0L, 0d, 0d).Result));
+            Assert.Contains("BQ-2", kode(bc.GetDataTableAsync(0L, 0d).Result));
+            Assert.DoesNotContain("BQ-1", kode(bc.GetDataTableAsync(0L, 0d, 0d).Result));
             Assert.Contains("MerkQ", bc.GetMerk());
+            // The total stock is the sum of the three locations.
             Assert.Equal(5, bc.StokAkhir("BQ-1"));
             Assert.Equal("BQ-1", kode(bc.GetStokSuplier("SUPQ").Result).Single());
             Assert.Contains("BQ-2", kode(bc.GetStok0().Result));
             Assert.DoesNotContain("BQ-1", kode(bc.GetStok0().Result));
             Assert.Contains("BQ-1", kode(bc.GetExpired6(DateTime.Now.AddMonths(6)).Result));
             Assert.DoesNotContain("BQ-1", kode(bc.GetExpired6(DateTime.Now).Result));
-            Assert.Contains("BQ-1", kode(bc.GetAsset(true).Result));
+            Assert.Equal(5d, bc.GetAsset(true).Result.Select("kode_barang='BQ-1'").Single()["stok"]);
             Assert.Contains("BQ-2", kode(bc.GetAsset(false).Result));
             Assert.Equal(0, bc.GetStokAkhir("BQ-1").stok_toko);
+        }
+
+        [Fact]
+        public void EnterInTheItemListsTakesTheCurrentRowAndCloses()
+        {
+            Db.Barang("BL-1");
+            Db.Barang("BL-2");
+            foreach (Form daftar in new Form[] { new tampilBarangJ(), new tampilBarangB() })
+            {
+                daftar.Show();
+                var grid = Db.Isi<DataGridView>(daftar, "dgBarang");
+                for (int i = 0; i < 500 && grid.Rows.Count < 2; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                grid.CurrentCell = grid[0, 1];
+                grid.Focus();
+                var enter = Message.Create(grid.Handle, 0x100, (IntPtr)Keys.Return, IntPtr.Zero);
+                string kode = grid[0, 1].Value.ToString();
+                grid.PreProcessMessage(ref enter);
+                Assert.Equal(kode, daftar.GetType().GetProperty("kodeBarang").GetValue(daftar));
+                Assert.True(daftar.IsDisposed);
+            }
         }
 
         [Fact]

@@ -43,8 +43,8 @@ namespace SoftwareApotek.Tests
         [Fact]
         public void ReadsAndRemovesAnInvoice()
         {
-            Db.Barang("PB-1");
-            Db.Barang("PB-2");
+            Db.Barang("PB-1", gudang: 4);
+            Db.Barang("PB-2", toko: 1);
             Db.Exec("DELETE FROM tb_beli WHERE no_faktur='FB-2'");
             using (var con = Db.Open())
             {
@@ -68,6 +68,9 @@ namespace SoftwareApotek.Tests
             Assert.Equal(0, Db.Scalar<int>("SELECT COUNT(*) FROM tb_beli WHERE no_faktur='FB-2'"));
             Assert.Equal(0, Db.Scalar<int>("SELECT COUNT(*) FROM tb_beli_detail WHERE no_faktur='FB-2'"));
             Assert.Equal(0, Db.Scalar<int>("SELECT COUNT(*) FROM tb_beli_angsuran WHERE no_faktur='FB-2'"));
+            // The stock and the cards at each line's location are as before the purchase.
+            Assert.Equal("4 1", Db.Scalar<string>("SELECT GROUP_CONCAT(stok_gudang + stok_toko ORDER BY kode_inventory SEPARATOR ' ') FROM barang WHERE kode_inventory IN ('PB-1','PB-2')"));
+            Assert.Equal(0, Db.Scalar<int>("SELECT (SELECT COUNT(*) FROM tb_kartu_stok1 WHERE no_nota='FB-2') + (SELECT COUNT(*) FROM tb_kartu_stok3 WHERE no_nota='FB-2')"));
         }
     }
 }

@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using SoftwareApotek.Class;
+using System.Windows.Forms;
 using SoftwareApotek.Forms;
+using Syncfusion.Windows.Forms.Tools;
 using Xunit;
 
 namespace SoftwareApotek.Tests
@@ -81,6 +83,39 @@ namespace SoftwareApotek.Tests
             Assert.False(bayar.LUNAS);
             Assert.Equal(sebelum, Db.Scalar<int>("SELECT COUNT(*) FROM tb_jual"));
             Assert.Equal(10, Db.Scalar<double>("SELECT stok_gudang FROM barang WHERE kode_inventory='JL1'"));
+        }
+
+        [Fact]
+        public void AnUnknownCustomerCodeLeavesBothScreensWithAnEmptyCustomer()
+        {
+            foreach (Form layar in new Form[] { new PenjualanForm(), new PenjualanFormMU() })
+            {
+                Db.Isi<TextBox>(layar, "kodeKonsumenText").Text = "K99";
+                Db.Isi<TextBox>(layar, "namaKonsumenText").Text = "Lama";
+                Db.Panggil(layar, "kodeKonsumenText_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                Assert.Equal("", Db.Isi<TextBox>(layar, "namaKonsumenText").Text);
+                Assert.Equal(0, Db.Isi<PercentTextBox>(layar, "diskonDbl").DoubleValue);
+            }
+        }
+
+        [Fact]
+        public void MUScreenPricesAnItemByCodeAtItsSellingPriceAndClearsItsMUTotalsAfterASale()
+        {
+            Db.Barang("JL3", toko: 5, hargaJual: 7800);
+            var layar = new PenjualanFormMU();
+            Db.Isi<TextBox>(layar, "kodeKonsumenText").Text = "001";
+            Db.Panggil(layar, "kodeKonsumenText_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            Db.Isi<CurrencyTextBox>(layar, "hargaJualMUdec").DecimalValue = 14000;
+            Db.Isi<TextBox>(layar, "kodeBrgTxt").Text = "JL3";
+            Db.Panggil(layar, "kodeBrgTxt_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            Assert.Equal(7800m, Db.Isi<CurrencyTextBox>(layar, "hargaJualMUdec").DecimalValue);
+            Db.Isi<DoubleTextBox>(layar, "jumlhDbl").DoubleValue = 2;
+            Db.Panggil(layar, "addBtn_Click", null, EventArgs.Empty);
+            Assert.Equal(15600m, Db.Isi<CurrencyTextBox>(layar, "GrandTotalDecMU").DecimalValue);
+            // What the screen runs once the payment reports the sale as paid.
+            Db.Panggil(layar, "Baru");
+            Assert.Equal(0m, Db.Isi<CurrencyTextBox>(layar, "GrandTotalDecMU").DecimalValue);
+            Assert.Equal(0m, Db.Isi<CurrencyTextBox>(layar, "totalSubtotal_mu").DecimalValue);
         }
 
         [Fact]

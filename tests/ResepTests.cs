@@ -15,13 +15,13 @@ namespace SoftwareApotek.Tests
             details = new List<tb_resep_detail> { new tb_resep_detail { no_resep = no, kode_barang = "RS-1", jumlah = jumlah, subtotal = 9000 } }
         };
 
-        private static string Stok() => Db.Scalar<string>("SELECT CONCAT(stok,' ',stok_proses) FROM barang WHERE kode_inventory='RS-1'");
+        private static string Stok() => Db.Scalar<string>("SELECT CONCAT(stok_toko,' ',stok_proses) FROM barang WHERE kode_inventory='RS-1'");
 
         [Fact]
         public void APrescriptionReservesStockAndItsVoidingReturnsIt()
         {
-            Db.Barang("RS-1");
-            Db.Exec("UPDATE barang SET stok=10, harga_resep=3000 WHERE kode_inventory='RS-1'");
+            Db.Barang("RS-1", toko: 10);
+            Db.Exec("UPDATE barang SET harga_resep=3000 WHERE kode_inventory='RS-1'");
             Db.Exec("DELETE FROM tb_resep; DELETE FROM tb_resep_detail");
             VarGlobal.Operator = "Apoteker";
             var rc = new ResepClass();
@@ -45,6 +45,7 @@ namespace SoftwareApotek.Tests
             Assert.Equal("Jl Melati", rc.CariResep2(no).alamat);
             Assert.Single(rc.GetHistoryResep(DateTime.Today, DateTime.Today).Result.Rows.Cast<DataRow>());
             Assert.Single(rc.GetHistoryResep(DateTime.Today, DateTime.Today, "Wija").Result.Rows.Cast<DataRow>());
+            Assert.Empty(rc.GetHistoryResep(DateTime.Today.AddDays(-40), DateTime.Today.AddDays(-1), "Wija").Result.Rows.Cast<DataRow>());
             Assert.Equal("Barang RS-1", rc.GetHistoryDetail(no).Result.Rows[0]["nama_barang"]);
 
             Assert.True(rc.HapusResep(no));

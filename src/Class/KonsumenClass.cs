@@ -20,13 +20,13 @@ namespace SoftwareApotek.Class
     public class KonsumenClass
     {
         /// <summary>
-        /// Gives null when no customer has the code.
+        /// Gives an empty customer (no name, discount 0) when no customer has the code.
         /// </summary>
         public tb_konsumen GetKonsumen(string kode)
         {
             using (MySqlConnection con = new MySqlConnection(VarGlobal.Constring))
             {
-                return con.QueryFirstOrDefault<tb_konsumen>("SELECT * FROM tb_konsumen WHERE kode=@kode", new { kode });
+                return con.QueryFirstOrDefault<tb_konsumen>("SELECT * FROM tb_konsumen WHERE kode=@kode", new { kode }) ?? new tb_konsumen();
             }
         }
 

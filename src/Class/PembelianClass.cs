@@ -23,21 +23,21 @@ namespace SoftwareApotek.Class
                 MySqlTransaction tr = con.BeginTransaction();
                 try
                 {
-                    con.Execute("DELETE FROM tb_kartu_stok WHERE no_nota=@no_faktur", new { no_faktur = no_faktur }, transaction: tr);
+                    con.Execute("DELETE FROM tb_kartu_stok1 WHERE no_nota=@no_faktur AND transaksi='Pembelian'; DELETE FROM tb_kartu_stok2 WHERE no_nota=@no_faktur AND transaksi='Pembelian'; DELETE FROM tb_kartu_stok3 WHERE no_nota=@no_faktur AND transaksi='Pembelian'", new { no_faktur = no_faktur }, transaction: tr);
                     string sql = @"select * from tb_beli_detail WHERE no_faktur=@no_faktur";
                     List<tb_beli_detail> list = new List<tb_beli_detail>();
                     list = con.Query<tb_beli_detail>(sql,new { no_faktur = no_faktur }, transaction: tr).ToList();
 
-                    var sqlHapusBrg = @"UPDATE barang SET stok=stok-@masuk, harga_pokok_rata2=@harga_pokok where kode_barang=@kode_barang";
+                    var sqlHapusBrg = @"UPDATE barang SET harga_pokok_rata2=@harga_pokok where kode_barang=@kode_barang";
 
                     foreach (var dt in list)
                     {
+                        barangClass.UpdateStokM("", new tb_kartu_stok { kode_barang = dt.kode_barang, masuk = -dt.jumlah }, con, tr, dt.lokasi);
                         var hrgPkok = barangClass.HargaPokok(dt.kode_barang, con, tr);
                         con.Execute(sqlHapusBrg,
                             new
                             {
                                 kode_barang = dt.kode_barang,
-                                masuk = dt.jumlah,
                                 harga_pokok = (hrgPkok == 0) ? dt.harga : hrgPkok,
                             }, transaction: tr);
 
@@ -67,7 +67,7 @@ namespace SoftwareApotek.Class
 
             if (tb_Beli.details != null)
             {
-                sql = @"INSERT INTO tb_beli_detail SET no_faktur=@no_faktur,kode_inventory=@kode_barang,jumlah=@jumlah,harga=@harga,satuan=@satuan,subtotal=@subtotal,diskon_rp=@diskon_rp,ppn_rp=@ppn_rp,diskon_p=@diskon_p";
+                sql = @"INSERT INTO tb_beli_detail SET no_faktur=@no_faktur,kode_inventory=@kode_barang,lokasi=@lokasi,jumlah=@jumlah,harga=@harga,satuan=@satuan,subtotal=@subtotal,diskon_rp=@diskon_rp,ppn_rp=@ppn_rp,diskon_p=@diskon_p";
                 con.Execute(sql, tb_Beli.details, transaction: tr);
                 var dateTime = DateTime.Now;
                 tb_kartu_stok stok = new tb_kartu_stok();

@@ -164,9 +164,9 @@ namespace SoftwareApotek.Class
                         con.Execute(sql1, tb_Resep.details);
 
                         //update stok dan stok proses
-                        string sql2 = "UPDATE barang SET stok=stok-@qty,stok_proses=stok_proses+@qty where kode_barang=@kode_barang";
-                        // Reserves stock by moving quantity from stok to stok_proses. For example,
-                        // qty 3 takes stok from 10 to 7 and stok_proses from 0 to 3.
+                        string sql2 = "UPDATE barang SET stok_toko=stok_toko-@qty,stok_proses=stok_proses+@qty where kode_barang=@kode_barang";
+                        // Reserves stock by moving quantity from stok_toko to stok_proses. For
+                        // example, qty 3 takes stok_toko from 10 to 7 and stok_proses from 0 to 3.
                         foreach (var item in tb_Resep.details)
                         {
                             con.Execute(sql2, new { qty=item.jumlah,kode_barang=item.kode_barang });
@@ -241,7 +241,7 @@ namespace SoftwareApotek.Class
                         con.Execute(sql1, tb_Resep.details);
 
                         //update stok dan stok proses
-                        string sql2 = "UPDATE barang SET stok=stok-@qty,stok_proses=stok_proses+@qty where kode_barang=@kode_barang";
+                        string sql2 = "UPDATE barang SET stok_toko=stok_toko-@qty,stok_proses=stok_proses+@qty where kode_barang=@kode_barang";
                         foreach (var item in tb_Resep.details)
                         {
                             con.Execute(sql2, new { qty = item.jumlah, kode_barang = item.kode_barang });
@@ -341,7 +341,7 @@ namespace SoftwareApotek.Class
             using (MySqlConnection con = new MySqlConnection(VarGlobal.Constring))
             {
                 await con.OpenAsync();
-                MySqlCommand command = new MySqlCommand("Select * from tb_resep where hapus='N' and nama_konsumen REGEXP @nama " );
+                MySqlCommand command = new MySqlCommand("Select * from tb_resep where hapus='N' AND tgl between @awal and @akhir and nama_konsumen REGEXP @nama " );
                 command.Connection = con;
                 MySqlParameter[] parameters = {
                     new MySqlParameter("awal",awal.ToString("yyyy-MM-dd 00:00")),
@@ -392,9 +392,9 @@ namespace SoftwareApotek.Class
         }
 
         /// <summary>
-        /// Voids instead of deleting. Every line's quantity goes back from stok_proses to stok, and
-        /// hapus='Y' hides the prescription from history queries while its rows stay. Only jumlah
-        /// and kode_barang are used from each loaded line.
+        /// Voids instead of deleting. Every line's quantity goes back from stok_proses to
+        /// stok_toko, and hapus='Y' hides the prescription from history queries while its rows
+        /// stay. Only jumlah and kode_barang are used from each loaded line.
         /// </summary>
         public bool HapusResep(string no_resep )
         {
@@ -411,7 +411,7 @@ namespace SoftwareApotek.Class
                         try {
                             foreach (var item in tb_Resep_Detail)
                             {
-                                con.Execute("UPDATE barang SET stok=stok+@sm,stok_proses=stok_proses-@sm where kode_barang=@kode", new { sm = item.jumlah, kode = item.kode_barang });
+                                con.Execute("UPDATE barang SET stok_toko=stok_toko+@sm,stok_proses=stok_proses-@sm where kode_barang=@kode", new { sm = item.jumlah, kode = item.kode_barang });
 
                             }
                             //update status di supaya tidak dihitung pada stok

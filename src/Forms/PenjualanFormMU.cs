@@ -200,6 +200,7 @@ namespace SoftwareApotek.Forms {
                     }
                     this.namaBrgTxt.Text = barang.nama_barang + " " + barang.merk + " " + barang.aplikasi_barang;
                     this.hargaJualDec.DecimalValue = barang.harga_jual;
+                    this.hargaJualMUdec.DecimalValue = barang.harga_jual;
                     this.hargaBeliDec.DecimalValue = barang.harga_beli_akhir;
                     satuanLabel.Text = barang.satuan;
 
@@ -375,6 +376,8 @@ namespace SoftwareApotek.Forms {
             dgBeli.Rows.Clear();
             totalSubtotaldec.DecimalValue = 0;
             GrandTotalDec.DecimalValue = 0;
+            totalSubtotal_mu.DecimalValue = 0;
+            GrandTotalDecMU.DecimalValue = 0;
             diskonDbl.DoubleValue = 0;
 
             kodeKonsumenText.Text = "001";

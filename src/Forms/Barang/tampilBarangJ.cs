@@ -81,6 +81,21 @@ namespace SoftwareApotek.Forms.Barang
             }
         }
 
+        /// <summary>
+        /// Enter in the list takes the current row's code and closes before the grid can move to
+        /// the next row.
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData == Keys.Return && dgBarang.Focused && dgBarang.CurrentRow != null)
+            {
+                kodeBarang = dgBarang[0, dgBarang.CurrentRow.Index].Value?.ToString() ?? "";
+                this.Dispose();
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
         private void keluarBtn_Click(object sender, EventArgs e)
         {
             // Cleared before closing, so an empty code means no item was picked.
