@@ -1,9 +1,15 @@
 // Stand-in for Microsoft's ReportViewer (Microsoft.Reporting.WinForms, not served by NuGet):
-// it renders no .rdlc layout; when asked to draw it shows each parameter's value and each bound
+// it renders no .rdlc layout. When asked to draw it reads the layout at ReportPath and makes the
+// checks the real viewer makes (the file is missing, a data set of the layout has no data source
+// of that name, a parameter is set that the layout does not declare); on any of these it shows
+// that error instead of the figures. Otherwise it shows each parameter's value and each bound
 // table on the form, so the user reads the report's figures.
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Linq;
 
 namespace Microsoft.Reporting.WinForms
 {
@@ -66,6 +72,34 @@ namespace Microsoft.Reporting.WinForms
         {
             isi.SuspendLayout();
             isi.Controls.Clear();
+            string galat = PeriksaLayout();
+            if (galat != null)
+                isi.Controls.Add(new Label { Text = "An error occurred during local report processing. " + galat, AutoSize = true });
+            else
+                TampilData();
+            isi.ResumeLayout();
+        }
+
+        /// <summary>The error the real viewer would show for this layout, or null when it fits.</summary>
+        private string PeriksaLayout()
+        {
+            string path = LocalReport.ReportPath;
+            if (string.IsNullOrEmpty(path)) return null;
+            if (!File.Exists(path)) return "The report definition '" + path + "' could not be found.";
+            XDocument layout;
+            using (var file = File.OpenRead(path)) layout = XDocument.Load(file);
+            var dideklarasi = layout.Descendants().ToLookup(e => e.Name.LocalName, e => (string)e.Attribute("Name"));
+            foreach (string dataSet in dideklarasi["DataSet"])
+                if (!LocalReport.DataSources.Any(ds => ds.Name == dataSet))
+                    return "A data source instance has not been supplied for the data source '" + dataSet + "'.";
+            foreach (var p in LocalReport.Parameters)
+                if (!dideklarasi["ReportParameter"].Contains(p.Name))
+                    return "An attempt was made to set a report parameter '" + p.Name + "' that is not defined in this report.";
+            return null;
+        }
+
+        private void TampilData()
+        {
             foreach (var p in LocalReport.Parameters)
                 isi.Controls.Add(new Label { Text = p.Name + ": " + p.Value, AutoSize = true });
             foreach (var ds in LocalReport.DataSources)
@@ -80,7 +114,6 @@ namespace Microsoft.Reporting.WinForms
                 grid.DataSource = ds.Value;
                 grid.AutoResizeColumns();
             }
-            isi.ResumeLayout();
         }
     }
 }

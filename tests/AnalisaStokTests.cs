@@ -23,6 +23,9 @@ namespace SoftwareApotek.Tests
             var bc = new BarangClass();
             DataTable cari = bc.GetBarangAnalisaStok("Salep", "");
             Assert.Equal("AS2", cari.Rows.Cast<DataRow>().Single()["kode_inventory"]);
+            var cetak = new AnalisaRekap { judul = "Daftar Barang", data = cari };
+            Db.Panggil(cetak, "AnalisaRekap_Load", null, EventArgs.Empty);
+            Db.TanpaGalatLayout(cetak);
             DataTable supplier = bc.GetBarangAnalisaStok("", "SUP9");
             Assert.Equal("SUP9 Lain", supplier.Rows.Cast<DataRow>().Single()["kd_supplier"]);
         }
@@ -62,6 +65,8 @@ namespace SoftwareApotek.Tests
             DataTable kartu = form.KartuStok("Rumah", new DateTime(2030, 2, 1), new DateTime(2030, 2, 28));
             Assert.Equal(new[] { "Saldo Awal 10", "B 6", "C 5" },
                 kartu.Rows.Cast<DataRow>().Select(r => (r["no_nota"].ToString() == "" ? r["transaksi"] : r["no_nota"]) + " " + r["saldo"]));
+            Db.Panggil(form, "Tampil");
+            Db.TanpaGalatLayout(form);
         }
 
         [Fact]

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Dapper;
+using Microsoft.Reporting.WinForms;
 using MySqlConnector;
 using SoftwareApotek.Class;
 using Xunit;
@@ -46,6 +47,20 @@ namespace SoftwareApotek.Tests
         public static T Isi<T>(object layar, string nama)
         {
             return (T)layar.GetType().GetField(nama, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(layar);
+        }
+
+        /// <summary>
+        /// Fails when the screen's report viewer shows a layout error in place of its figures. The
+        /// screen looks for its layout beside the program, and the test host runs from elsewhere,
+        /// so the layout is read from the build output.
+        /// </summary>
+        public static void TanpaGalatLayout(object layar)
+        {
+            var viewer = Isi<ReportViewer>(layar, "reportViewer1");
+            viewer.LocalReport.ReportPath = viewer.LocalReport.ReportPath?.Replace(Application.StartupPath, AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/'));
+            viewer.RefreshReport();
+            foreach (Control c in viewer.Controls[0].Controls)
+                Assert.False(c.Text.Contains("error occurred"), c.Text);
         }
 
         /// <summary>Runs aksi, answering every message box that it shows with its default button.</summary>

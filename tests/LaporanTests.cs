@@ -33,6 +33,7 @@ namespace SoftwareApotek.Tests
             Db.Isi<TextBox>(form, "kdSupplierTxt").Text = supplier;
             Db.Isi<TextBox>(form, "kodeBrgTxt").Text = barang;
             Db.Panggil(form, tombol, null, EventArgs.Empty);
+            Db.TanpaGalatLayout(form);
             var sumber = Db.Isi<ReportViewer>(form, "reportViewer1").LocalReport.DataSources;
             return sumber.Count == 0 ? null : (DataTable)sumber[0].Value;
         }
@@ -93,6 +94,9 @@ namespace SoftwareApotek.Tests
             Assert.Equal(1, laporan.Rows.Count);
             Assert.Equal(175000m, (decimal)laporan.Rows[0]["penjualan_bersih"]);
             Assert.Equal("Air 20000.00,Listrik 40000.00", string.Join(",", lb.GetlaporanBiaya(2033).Rows.Cast<DataRow>().Select(r => r["keterangan"] + " " + r["jumlah"]).OrderBy(x => x)));
+            var form = new LabaRugiForm();
+            Db.Panggil(form, "sfButton1_Click", null, EventArgs.Empty);
+            Db.TanpaGalatLayout(form);
         }
 
         [Fact]
