@@ -13,6 +13,8 @@ namespace SoftwareApotek.Tests
 {
     public class AnalisaStokTests
     {
+        static AnalisaStokTests() { Db.Scalar<int>("SELECT 1"); }
+
         [Fact]
         public void TheListSearchesByNameAndFiltersBySupplier()
         {

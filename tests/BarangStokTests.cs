@@ -11,6 +11,8 @@ namespace SoftwareApotek.Tests
 {
     public class BarangTests
     {
+        static BarangTests() { Db.Scalar<int>("SELECT 1"); }
+
         private static BarangModel Model(string kode, string nama) => new BarangModel
         {
             kode_inventory = kode, nama_barang = nama, merk = "MerkB", aplikasi_barang = "flu", satuan = "PCS", kd_supplier = "SUP1",
@@ -78,6 +80,7 @@ namespace SoftwareApotek.Tests
         public void InsertImporAddsNewItemsAndKeepsTheStockOfExistingOnes()
         {
             Db.Exec("DELETE FROM barang WHERE kode_inventory='BR-3'");
+            Db.Exec("INSERT IGNORE INTO tb_supplier SET kode_supplier='SUP1', nama='Supplier Satu'");
             var bc = new BarangClass();
             var m = Model("BR-3", "Impor");
             m.tgl_order = m.tgl_terjual = DateTime.MinValue;
@@ -166,6 +169,8 @@ namespace SoftwareApotek.Tests
 
     public class StokTests
     {
+        static StokTests() { Db.Scalar<int>("SELECT 1"); }
+
         private static string Stok(string kode) =>
             Db.Scalar<string>("SELECT CONCAT(stok_toko,' ',stok_rumah,' ',stok_gudang) FROM barang WHERE kode_inventory=@kode", new { kode });
 

@@ -10,9 +10,12 @@ namespace SoftwareApotek.Tests
 {
     public class SupplierOperatorTests
     {
+        static SupplierOperatorTests() { Db.Scalar<int>("SELECT 1"); }
+
         [Fact]
         public void SupplierIsSavedFoundChangedAndRemoved()
         {
+            Db.Exec("INSERT IGNORE INTO tb_supplier SET kode_supplier='SUP9', nama='Lain'");
             var sc = new SupplierClass();
             sc.Hapus("SP-1");
             Assert.False(sc.KodeSudahAda("SP-1").Result);
@@ -60,6 +63,8 @@ namespace SoftwareApotek.Tests
 
     public class PenjualanQueryTests
     {
+        static PenjualanQueryTests() { Db.Scalar<int>("SELECT 1"); }
+
         [Fact]
         public void SalesQueriesReturnTheSavedSale()
         {
@@ -91,6 +96,8 @@ namespace SoftwareApotek.Tests
 
     public class AkunTests
     {
+        static AkunTests() { Db.Scalar<int>("SELECT 1"); }
+
         [Fact]
         public void AkunBayarListsCashAndBankAccountsButNotHeaders()
         {

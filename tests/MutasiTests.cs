@@ -6,6 +6,8 @@ namespace SoftwareApotek.Tests
 {
     public class MutasiTests
     {
+        static MutasiTests() { Db.Scalar<int>("SELECT 1"); }
+
         [Fact]
         public void SimpanMovesTheQuantityFromRumahToTokoWithACardAtEach()
         {
