@@ -13,8 +13,6 @@ namespace SoftwareApotek.Tests
 {
     public class AnalisaStokTests
     {
-        static AnalisaStokTests() { Db.Scalar<int>("SELECT 1"); }
-
         [Fact]
         public void TheListSearchesByNameAndFiltersBySupplier()
         {

@@ -11,8 +11,6 @@ namespace SoftwareApotek.Tests
 {
     public class BarangTests
     {
-        static BarangTests() { Db.Scalar<int>("SELECT 1"); }
-
         private static BarangModel Model(string kode, string nama) => new BarangModel
         {
             kode_inventory = kode, nama_barang = nama, merk = "MerkB", aplikasi_barang = "flu", satuan = "PCS", kd_supplier = "SUP1",
@@ -169,8 +167,6 @@ namespace SoftwareApotek.Tests
 
     public class StokTests
     {
-        static StokTests() { Db.Scalar<int>("SELECT 1"); }
-
         private static string Stok(string kode) =>
             Db.Scalar<string>("SELECT CONCAT(stok_toko,' ',stok_rumah,' ',stok_gudang) FROM barang WHERE kode_inventory=@kode", new { kode });
 

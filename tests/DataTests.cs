@@ -10,8 +10,6 @@ namespace SoftwareApotek.Tests
 {
     public class SupplierOperatorTests
     {
-        static SupplierOperatorTests() { Db.Scalar<int>("SELECT 1"); }
-
         [Fact]
         public void SupplierIsSavedFoundChangedAndRemoved()
         {
@@ -63,8 +61,6 @@ namespace SoftwareApotek.Tests
 
     public class PenjualanQueryTests
     {
-        static PenjualanQueryTests() { Db.Scalar<int>("SELECT 1"); }
-
         [Fact]
         public void SalesQueriesReturnTheSavedSale()
         {
@@ -96,8 +92,6 @@ namespace SoftwareApotek.Tests
 
     public class AkunTests
     {
-        static AkunTests() { Db.Scalar<int>("SELECT 1"); }
-
         [Fact]
         public void AkunBayarListsCashAndBankAccountsButNotHeaders()
         {

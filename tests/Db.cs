@@ -9,15 +9,20 @@ using SoftwareApotek.Class;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: TestFramework("SoftwareApotek.Tests.Db+Kerangka", "SoftwareApotek.Tests")]
 
 namespace SoftwareApotek.Tests
 {
     /// <summary>Points the program at the test database that scripts/test.sh loads.</summary>
     public static class Db
     {
-        static Db()
+        /// <summary>xUnit's own framework, which first points the program at the test database, whichever test runs first.</summary>
+        public class Kerangka : Xunit.Sdk.XunitTestFramework
         {
-            VarGlobal.Constring = "Server=127.0.0.1;Port=3306;Database=apotek_test;User ID=apotek;Password=apotek;AllowUserVariables=true;ConvertZeroDateTime=true";
+            public Kerangka(Xunit.Abstractions.IMessageSink sink) : base(sink)
+            {
+                VarGlobal.Constring = "Server=127.0.0.1;Port=3306;Database=apotek_test;User ID=apotek;Password=apotek;AllowUserVariables=true;ConvertZeroDateTime=true";
+            }
         }
 
         public static MySqlConnection Open()

@@ -6,8 +6,6 @@ namespace SoftwareApotek.Tests
 {
     public class MutasiTests
     {
-        static MutasiTests() { Db.Scalar<int>("SELECT 1"); }
-
         [Fact]
         public void SimpanMovesTheQuantityFromRumahToTokoWithACardAtEach()
         {

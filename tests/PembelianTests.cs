@@ -9,8 +9,6 @@ namespace SoftwareApotek.Tests
 {
     public class PembelianTests
     {
-        static PembelianTests() { Db.Scalar<int>("SELECT 1"); }
-
         private static tb_beli Faktur(string no) => new tb_beli
         {
             no_faktur = no, kode_supplier = "SUP1", nama_supplier = "Supplier Satu", tgl_faktur = new DateTime(2031, 7, 10),

@@ -11,8 +11,6 @@ namespace SoftwareApotek.Tests
 {
     public class PenjualanTests
     {
-        static PenjualanTests() { Db.Scalar<int>("SELECT 1"); }
-
         /// <summary>A sale as the sale screens build it: item JL1 from Gudang, JL2 from Toko, discount 0.1.</summary>
         private static tb_jual Jual()
         {

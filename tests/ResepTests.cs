@@ -9,8 +9,6 @@ namespace SoftwareApotek.Tests
 {
     public class ResepTests
     {
-        static ResepTests() { Db.Scalar<int>("SELECT 1"); }
-
         private static tb_resep Resep(string no, double jumlah) => new tb_resep
         {
             no_resep = no, tgl = DateTime.Now, nama_konsumen = "Ani Wijaya", alamat = "Jl Melati", subtotal = 9000, uang_resep = 1000, total = 10000,

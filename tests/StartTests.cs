@@ -5,8 +5,6 @@ namespace SoftwareApotek.Tests
 {
     public class StartTests
     {
-        static StartTests() { Db.Scalar<int>("SELECT 1"); }
-
         [Fact]
         public void LoginAcceptsTheFirstAccountAndRefusesAWrongPassword()
         {
