@@ -55,13 +55,13 @@ namespace SoftwareApotek.Tests
         }
 
         /// <summary>
-        /// Fails when the screen's report viewer shows a layout error in place of its figures. The
+        /// Fails when the report viewer, or the screen's, shows a layout error in place of its figures. The
         /// screen looks for its layout beside the program, and the test host runs from elsewhere,
         /// so the layout is read from the build output.
         /// </summary>
         public static void TanpaGalatLayout(object layar)
         {
-            var viewer = Isi<ReportViewer>(layar, "reportViewer1");
+            var viewer = layar as ReportViewer ?? Isi<ReportViewer>(layar, "reportViewer1");
             viewer.LocalReport.ReportPath = viewer.LocalReport.ReportPath?.Replace(Application.StartupPath, AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/'));
             viewer.RefreshReport();
             foreach (Control c in viewer.Controls[0].Controls)

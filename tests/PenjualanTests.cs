@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using Microsoft.Reporting.WinForms;
 using SoftwareApotek.Class;
 using System.Windows.Forms;
 using SoftwareApotek.Forms;
@@ -32,6 +33,16 @@ namespace SoftwareApotek.Tests
             };
         }
 
+        /// <summary>The lines of the note that the payment shows once the sale is saved, which must fit Nota.rdlc.</summary>
+        private static DataTable Nota(BayarJualForm bayar)
+        {
+            var nota = bayar.Nota();
+            Assert.Equal("Nota " + bayar.no_nota, nota.Text);
+            var viewer = (ReportViewer)nota.Controls[0];
+            Db.TanpaGalatLayout(viewer);
+            return (DataTable)viewer.LocalReport.DataSources[0].Value;
+        }
+
         [Fact]
         public void PenjualanIsNumberedSavedAndTakesStockAtEachLinesLocation()
         {
@@ -51,7 +62,7 @@ namespace SoftwareApotek.Tests
             Assert.Equal(7, Db.Scalar<double>("SELECT stok_gudang FROM barang WHERE kode_inventory='JL1'"));
             Assert.Equal(10, Db.Scalar<double>("SELECT stok_toko FROM barang WHERE kode_inventory='JL1'"));
             Assert.Equal(8, Db.Scalar<double>("SELECT stok_toko FROM barang WHERE kode_inventory='JL2'"));
-            DataTable nota = new PenjualanClass().GetdtNota(bayar.no_nota);
+            DataTable nota = Nota(bayar);
             Assert.Equal(2, nota.Rows.Count);
             Assert.Equal(27900m, (decimal)nota.Rows[0]["grand_total"]);
         }
@@ -65,7 +76,7 @@ namespace SoftwareApotek.Tests
             Assert.Null(bayar.Simpan(36000, 0, 0));
             Assert.Equal(36000m, Db.Scalar<decimal>("SELECT grand_total_mu FROM tb_jual WHERE no_nota=@n", new { n = bayar.no_nota }));
             Assert.Equal(36000m, Db.Scalar<decimal>("SELECT total_subtotal_mu FROM tb_jual WHERE no_nota=@n", new { n = bayar.no_nota }));
-            DataTable nota = new PenjualanClass().GetdtNotaF(bayar.no_nota);
+            DataTable nota = Nota(bayar);
             Assert.Equal(36000m, (decimal)nota.Rows[0]["grand_total"]);
             Assert.Equal(18000m, (decimal)nota.Rows[0]["subtotal"]);
             Assert.Equal(9000m, (decimal)nota.Select("kode_inventory='JL2'")[0]["harga"]);

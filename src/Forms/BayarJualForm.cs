@@ -1,9 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Microsoft.Reporting.WinForms;
 using MySqlConnector;
 using SoftwareApotek.Class;
-using SoftwareApotek.Forms.Stok;
 using Syncfusion.WinForms.Controls;
 
 namespace SoftwareApotek.Forms
@@ -104,12 +104,21 @@ namespace SoftwareApotek.Forms
                 MessageBox.Show(pesan, "Pembayaran", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            PenjualanClass pc = new PenjualanClass();
-            AnalisaRekap nota = new AnalisaRekap();
-            nota.judul = "Nota " + no_nota;
-            nota.data = markup ? pc.GetdtNotaF(no_nota) : pc.GetdtNota(no_nota);
-            nota.ShowDialog();
+            Nota().ShowDialog();
             this.Close();
+        }
+
+        /// <summary>The saved sale's note: Report\Nota.rdlc with its lines, in the MU figures when markup is set.</summary>
+        public SfForm Nota()
+        {
+            PenjualanClass pc = new PenjualanClass();
+            ReportViewer reportViewer1 = new ReportViewer { Dock = DockStyle.Fill };
+            reportViewer1.LocalReport.ReportPath = Application.StartupPath + "\\Report\\Nota.rdlc";
+            reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("DataSet1", markup ? pc.GetdtNotaF(no_nota) : pc.GetdtNota(no_nota)));
+            SfForm nota = new SfForm { Text = "Nota " + no_nota, ClientSize = new Size(800, 440) };
+            nota.Controls.Add(reportViewer1);
+            nota.Load += (s, e) => reportViewer1.RefreshReport();
+            return nota;
         }
 
         private void InitializeComponent()

@@ -296,7 +296,7 @@ namespace SoftwareApotek.Forms.Stok
             RptKartuStokForm kartuStok = new RptKartuStokForm();
             // Needs a current cell; the stock card opens for that row.
             kartuStok.kodeBarang = dgBarang[dataGridViewTextBoxColumn1.Index, dgBarang.CurrentCell.RowIndex].Value.ToString();
-            kartuStok.namaBarang = dgBarang[dataGridViewTextBoxColumn3.Index, dgBarang.CurrentCell.RowIndex].Value.ToString();
+            kartuStok.namaBarang = dgBarang[namabarangDataGridViewTextBoxColumn.Index, dgBarang.CurrentCell.RowIndex].Value.ToString();
             kartuStok.ShowDialog();
         }
 
