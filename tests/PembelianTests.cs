@@ -20,18 +20,24 @@ namespace SoftwareApotek.Tests
             }
         };
 
-        [Fact]
-        public void InsertRaisesStockAtTheLineLocationWithLastPriceAndCard()
+        /// <summary>Saves invoice no, in a committed transaction, on fresh items PB-1 (Gudang 4) and PB-2 (Toko 1).</summary>
+        private static void Simpan(string no)
         {
             Db.Barang("PB-1", gudang: 4);
             Db.Barang("PB-2", toko: 1);
-            Db.Exec("DELETE FROM tb_beli WHERE no_faktur='FB-1'");
+            Db.Exec("DELETE FROM tb_beli WHERE no_faktur=@no", new { no });
             using (var con = Db.Open())
             {
                 var tr = con.BeginTransaction();
-                new PembelianClass().Insert(Faktur("FB-1"), con, tr);
+                new PembelianClass().Insert(Faktur(no), con, tr);
                 tr.Commit();
             }
+        }
+
+        [Fact]
+        public void InsertRaisesStockAtTheLineLocationWithLastPriceAndCard()
+        {
+            Simpan("FB-1");
             Assert.Equal(14, Db.Scalar<double>("SELECT stok_gudang FROM barang WHERE kode_inventory='PB-1'"));
             Assert.Equal(6, Db.Scalar<double>("SELECT stok_toko FROM barang WHERE kode_inventory='PB-2'"));
             Assert.Equal(1200m, Db.Scalar<decimal>("SELECT harga_beli_akhir FROM barang WHERE kode_inventory='PB-1'"));
@@ -43,15 +49,7 @@ namespace SoftwareApotek.Tests
         [Fact]
         public void ReadsAndRemovesAnInvoice()
         {
-            Db.Barang("PB-1", gudang: 4);
-            Db.Barang("PB-2", toko: 1);
-            Db.Exec("DELETE FROM tb_beli WHERE no_faktur='FB-2'");
-            using (var con = Db.Open())
-            {
-                var tr = con.BeginTransaction();
-                new PembelianClass().Insert(Faktur("FB-2"), con, tr);
-                tr.Commit();
-            }
+            Simpan("FB-2");
             var pc = new PembelianClass();
             DataTable daftar = pc.GetPembelian(new DateTime(2031, 7, 1), new DateTime(2031, 7, 31), "SUP1").Result;
             Assert.Contains("FB-2", daftar.Rows.Cast<DataRow>().Select(r => r["no_faktur"].ToString()));
