@@ -106,7 +106,9 @@ namespace SoftwareApotek.Tests
             Assert.Contains("BQ-1", bc.GetBarangTest());
             Assert.Contains("BQ-1", kode(bc.GetBarangTerbatas("BQ-")));
             Assert.Equal("BQ-2", bc.GetDataBarang("Kosong Sek").Result.Single().kode_inventory);
-            Assert.Contains("BQ-1", kode(bc.GetDataTableAsync("BQ-1", "").Result));
+            // A code is matched whole, even where neither name nor application holds it.
+            Assert.Equal("BQ-2", kode(bc.GetDataTableAsync("BQ-2", "").Result).Single());
+            Assert.Contains("BQ-1", kode(bc.GetAnalisaStok("SUPQ").Result));
             Assert.Contains("BQ-1", kode(bc.GetDataTableAsync("", "SUPQ").Result));
             Assert.Contains("BQ-1", kode(bc.GetDataTableAsync(0L).Result));
             // Items whose three stocks add up to zero.

@@ -38,6 +38,13 @@ namespace SoftwareApotek.Tests
             Assert.True(rc.Saved, rc.Pesan);
             Assert.Equal("8 2", Stok());
             Assert.Equal(1, Db.Scalar<int>("SELECT COUNT(*) FROM tb_resep_detail WHERE no_resep=@no", new { no }));
+            // An update that the database refuses (a note longer than its column) keeps the
+            // prescription open with its reserved stock.
+            var gagal = Resep(no, 5);
+            gagal.catatan = new string('x', 201);
+            rc.UpdateResep(gagal);
+            Assert.False(rc.Saved);
+            Assert.Equal("8 2", Stok());
 
             Assert.True(rc.StatusUpdate(no));
             Assert.False(rc.CekSudahBayar(no));

@@ -169,7 +169,7 @@ namespace SoftwareApotek.Class
             string cl_limit = "";
             if (!string.IsNullOrEmpty(filter))
             {
-                cl_where = "where aplikasi_barang like @filterApl or kode_inventory like @filter or nama_barang like @filter and ( is_aktif='Y')";
+                cl_where = "where (aplikasi_barang like @filterApl or kode_inventory like @filter or nama_barang like @filter) and ( is_aktif='Y')";
             }
             if (!string.IsNullOrEmpty(supplier))
             {
@@ -361,7 +361,7 @@ FROM tb_supplier
                 string sql;
                 if (namabarang != "")
                 {
-                    sql = "Select kode_inventory,nama_barang,aplikasi_barang,stok_toko,lokasi_toko,stok_rumah,lokasi_rumah,stok_gudang,lokasi_gudang From barang WHERE is_aktif='Y' AND (kode_inventory=@cari or aplikasi_barang Like @cari OR nama_barang LIKE @cari) order by aplikasi_barang";
+                    sql = "Select kode_inventory,nama_barang,aplikasi_barang,stok_toko,lokasi_toko,stok_rumah,lokasi_rumah,stok_gudang,lokasi_gudang From barang WHERE is_aktif='Y' AND (kode_inventory=@kode or aplikasi_barang Like @cari OR nama_barang LIKE @cari) order by aplikasi_barang";
                 }
                 else
                 {
@@ -373,6 +373,7 @@ FROM tb_supplier
                     Connection = con
                 };
                 cmd.Parameters.AddWithValue("cari", "%" + namabarang + "%");
+                cmd.Parameters.AddWithValue("kode", namabarang);
                 cmd.Parameters.AddWithValue("cariS", "%" + supplier + "%");
                 MySqlDataAdapter adp = new MySqlDataAdapter(cmd);
                 DataTable dt = new DataTable();
@@ -812,7 +813,7 @@ FROM tb_supplier
                 {
                     Connection = con
                 };
-                cmd.Parameters.AddWithValue("namaSupplier", "%" + nama + "%");
+                cmd.Parameters.AddWithValue("namaSupplier", nama);
                 cmd.Parameters.AddWithValue("namaApl", "%" + (nama ?? "").Replace(" ", "%") + "%");
                 cmd.Parameters.AddWithValue("nama", "%" + nama + "%");
                 cmd.Parameters.AddWithValue("namaAwal", nama + "%");

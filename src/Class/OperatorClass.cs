@@ -67,13 +67,13 @@ ON DUPLICATE KEY UPDATE username=@username,divisi=@divisi,nama=@nama,alamat=@ala
 
         public tb_operator login(string nama, string password)
         {
-            string sqlc = "Select count(*) from tb_operator where username=@no_karyawan and password=md5(@pass)";
+            string sqlc = "Select count(*) from tb_operator where username=@no_karyawan and password=md5(@pass) AND hapus='N'";
             using (var con = new MySqlConnection(VarGlobal.Constring))
             {
                 int cek = con.ExecuteScalar<int>(sqlc, new { no_karyawan = nama, pass = password });
                 if (cek > 0)
                 {
-                    var sql = "select * from tb_operator where username=@no_karyawan and password=md5(@pass)";
+                    var sql = "select * from tb_operator where username=@no_karyawan and password=md5(@pass) AND hapus='N'";
                     var result = con.QueryFirst<tb_operator>(sql, new { no_karyawan = nama, pass = password });
                     return result;
                 }

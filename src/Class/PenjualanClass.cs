@@ -56,9 +56,9 @@ namespace SoftwareApotek.Class
                 MySqlCommand command = new MySqlCommand(sql, con);
 
                      // Only the dates of awal and akhir are used; their time of day is replaced by
-                     // 00:00 and 23:59, so the range spans whole days.
+                     // 00:00 and 23:59:59, so the range spans whole days.
                      command.Parameters.AddWithValue("awal",awal.ToString("yyyy-MM-dd 00:00"));
-                        command.Parameters.AddWithValue("akhir", akhir.ToString("yyyy-MM-dd 23:59"));
+                        command.Parameters.AddWithValue("akhir", akhir.ToString("yyyy-MM-dd 23:59:59"));
                 MySqlDataAdapter da = new MySqlDataAdapter(command);
                 DataTable dt = new DataTable();
                 da.Fill(dt);
@@ -205,7 +205,7 @@ namespace SoftwareApotek.Class
             awal += thn;
     // Read inside the caller's transaction. Five-digit zero padding keeps the string MAX in step
     // with numeric order within one prefix.
-    var grab = SqlMapper.QueryFirstOrDefault<string>(con, "select max(no_nota) from tb_jual", transaction: tr);
+    var grab = SqlMapper.QueryFirstOrDefault<string>(con, "select max(no_nota) from tb_jual FOR UPDATE", transaction: tr);
             string nota = "";
             // With no receipts at all, numbering starts at 00001.
             if (string.IsNullOrEmpty(grab))
@@ -279,7 +279,7 @@ namespace SoftwareApotek.Class
                 // Whole-day range, as in GetAllNota.
                 MySqlParameter[] parameter ={
                    new MySqlParameter("awal",awal.ToString("yyyy-MM-dd 00:00")),
-                   new MySqlParameter("akhir",akhir.ToString("yyyy-MM-dd 23:59")),
+                   new MySqlParameter("akhir",akhir.ToString("yyyy-MM-dd 23:59:59")),
 
                 };
                 cmd.Parameters.AddRange(parameter);

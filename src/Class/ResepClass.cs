@@ -207,17 +207,21 @@ namespace SoftwareApotek.Class
         }
 
         /// <summary>
-        /// HapusResep first returns the stock reserved by the stored lines and sets hapus='Y', in
-        /// its own transaction. The update below then sets hapus back to 'N' and reserves stock for
-        /// the new lines.
+        /// HapusResep first returns the stock reserved by the stored lines and sets hapus='Y',
+        /// inside this transaction. The update below then sets hapus back to 'N' and reserves stock
+        /// for the new lines; when the void or the update fails, neither is kept.
         /// </summary>
         public void UpdateResep(tb_resep tb_Resep)
         {
-            HapusResep(tb_Resep.no_resep);
-
-
             using (TransactionScope transactionScope = new TransactionScope())
             {
+                if (!HapusResep(tb_Resep.no_resep))
+                {
+                    Pesan = "Gagal Simpan Karena Resep Lama Tidak Bisa Dibatalkan";
+                    Saved = false;
+                    return;
+                }
+
                 using (MySqlConnection con = new MySqlConnection(VarGlobal.Constring))
                 {
 
@@ -320,7 +324,7 @@ namespace SoftwareApotek.Class
                 command.Connection = con;
                 MySqlParameter[] parameters = {
                     new MySqlParameter("awal",awal.ToString("yyyy-MM-dd 00:00")),
-                    new MySqlParameter("akhir",akhir.ToString("yyyy-MM-dd 23:59"))
+                    new MySqlParameter("akhir",akhir.ToString("yyyy-MM-dd 23:59:59"))
                 
                 };
                 command.Parameters.AddRange(parameters);
@@ -345,7 +349,7 @@ namespace SoftwareApotek.Class
                 command.Connection = con;
                 MySqlParameter[] parameters = {
                     new MySqlParameter("awal",awal.ToString("yyyy-MM-dd 00:00")),
-                    new MySqlParameter("akhir",akhir.ToString("yyyy-MM-dd 23:59")),
+                    new MySqlParameter("akhir",akhir.ToString("yyyy-MM-dd 23:59:59")),
                     new MySqlParameter("nama",nama)
                 
                 };

@@ -73,7 +73,8 @@ namespace SoftwareApotek.Class
 
         /// <summary>
         /// Read-modify-write: new stok_toko = current + masuk - keluar, for example 10 + 0 - 3 = 7.
-        /// The card insert and the barang update must share tran so they commit or fail together.
+        /// The card insert and the barang update must share tran so they commit or fail together;
+        /// the read locks the row, so a movement of the same item from another terminal waits.
         /// </summary>
         public void InsertStokMutasiToko(tb_kartu_stok _Kartu_Stoks, MySqlConnection con, MySqlTransaction tran = null)
         {
@@ -81,7 +82,7 @@ namespace SoftwareApotek.Class
                 "no_nota=@no_nota,tanggal=@tanggal,transaksi=@transaksi,harga_beli=@harga_beli,masuk=@masuk,keluar=@keluar";
             con.Execute(sql, _Kartu_Stoks, tran);
 
-            double stokb = con.ExecuteScalar<double>("select stok_toko from barang where kode_inventory=@kode_barang",
+            double stokb = con.ExecuteScalar<double>("select stok_toko from barang where kode_inventory=@kode_barang FOR UPDATE",
                  new { kode_barang = _Kartu_Stoks.kode_barang }, tran);
             // If no barang row matches, the read gives 0 and the update then changes no row.
             double total = stokb + _Kartu_Stoks.masuk - _Kartu_Stoks.keluar;
@@ -99,7 +100,7 @@ namespace SoftwareApotek.Class
                 "no_nota=@no_nota,tanggal=@tanggal,transaksi=@transaksi,harga_beli=@harga_beli,masuk=@masuk,keluar=@keluar";
             con.Execute(sql, _Kartu_Stoks, tran);
 
-            double stokb = con.ExecuteScalar<double>("select stok_rumah from barang where kode_inventory=@kode_barang",
+            double stokb = con.ExecuteScalar<double>("select stok_rumah from barang where kode_inventory=@kode_barang FOR UPDATE",
                  new { kode_barang = _Kartu_Stoks.kode_barang }, tran);
             double total = stokb + _Kartu_Stoks.masuk - _Kartu_Stoks.keluar;
 
@@ -116,7 +117,7 @@ namespace SoftwareApotek.Class
                 "no_nota=@no_nota,tanggal=@tanggal,transaksi=@transaksi,harga_beli=@harga_beli,masuk=@masuk,keluar=@keluar";
             con.Execute(sql, _Kartu_Stoks, tran);
 
-            double stokb = con.ExecuteScalar<double>("select stok_gudang from barang where kode_inventory=@kode_barang",
+            double stokb = con.ExecuteScalar<double>("select stok_gudang from barang where kode_inventory=@kode_barang FOR UPDATE",
                  new { kode_barang = _Kartu_Stoks.kode_barang }, tran);
             double total = stokb + _Kartu_Stoks.masuk - _Kartu_Stoks.keluar;
 
@@ -132,7 +133,7 @@ namespace SoftwareApotek.Class
             string sql = "INSERT INTO tb_kartu_stok1 SET kode_inventory=@kode_barang,no_nota=@no_nota,tanggal=@tanggal,transaksi=@transaksi,harga_beli=@harga_beli,masuk=@masuk,keluar=@keluar";
             con.Execute(sql, _Kartu_Stoks, tran);
 
-            double stokb = con.ExecuteScalar<double>("select stok_toko from barang where kode_inventory=@kode_barang",
+            double stokb = con.ExecuteScalar<double>("select stok_toko from barang where kode_inventory=@kode_barang FOR UPDATE",
                  new { kode_barang = _Kartu_Stoks.kode_barang }, tran);
             double total = stokb + _Kartu_Stoks.masuk - _Kartu_Stoks.keluar;
 
@@ -150,7 +151,7 @@ namespace SoftwareApotek.Class
             string sql = "INSERT INTO tb_kartu_stok3 SET kode_inventory=@kode_barang,no_nota=@no_nota,tanggal=@tanggal,transaksi=@transaksi,harga_beli=@harga_beli,masuk=@masuk,keluar=@keluar";
             int dt = con.Execute(sql, _Kartu_Stoks, tran);
            
-            double stokb = con.ExecuteScalar<double>("select stok_gudang from barang where kode_inventory=@kode_barang",
+            double stokb = con.ExecuteScalar<double>("select stok_gudang from barang where kode_inventory=@kode_barang FOR UPDATE",
                   new { kode_barang = _Kartu_Stoks.kode_barang }, tran);
             double total = stokb + _Kartu_Stoks.masuk - _Kartu_Stoks.keluar;
 
@@ -174,7 +175,7 @@ namespace SoftwareApotek.Class
                           "no_nota=@no_nota,tanggal=@tanggal,transaksi=@transaksi,harga_beli=@harga_beli,masuk=@masuk,keluar=@keluar";
             int dt = con.Execute(sql, _Kartu_Stoks, tran);
 
-            double stokb = con.ExecuteScalar<double>("select stok_gudang from barang where kode_inventory=@kode_barang",
+            double stokb = con.ExecuteScalar<double>("select stok_gudang from barang where kode_inventory=@kode_barang FOR UPDATE",
                    new { kode_barang = _Kartu_Stoks.kode_barang }, tran);
             double total = stokb + _Kartu_Stoks.masuk - _Kartu_Stoks.keluar;
 
@@ -190,7 +191,7 @@ namespace SoftwareApotek.Class
                           "no_nota=@no_nota,tanggal=@tanggal,transaksi=@transaksi,harga_beli=@harga_beli,masuk=@masuk,keluar=@keluar";
             int dt = con.Execute(sql, _Kartu_Stoks, tran);
 
-            double stokb = con.ExecuteScalar<double>("select stok_rumah from barang where kode_inventory=@kode_barang",
+            double stokb = con.ExecuteScalar<double>("select stok_rumah from barang where kode_inventory=@kode_barang FOR UPDATE",
                    new { kode_barang = _Kartu_Stoks.kode_barang }, tran);
             double total = stokb + _Kartu_Stoks.masuk - _Kartu_Stoks.keluar;
 

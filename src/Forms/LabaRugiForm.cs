@@ -256,9 +256,9 @@ namespace SoftwareApotek.Forms
             {
                 string query = @"select sum(grand_total) from tb_jual 
                     where tgl_nota Between @awal and @akhir";
-                // The bounds run from 00:00 on the first day to 23:59 on the last. When the year
+                // The bounds run from 00:00 on the first day to 23:59:59 on the last. When the year
                 // has no sales, Dapper maps the NULL sum to 0.
-                hasil = conn.ExecuteScalar<decimal>(query, new { awal = start.ToString("yyyy-MM-dd 00:00"), akhir = emd.ToString("yyyy-MM-dd 23:59") });
+                hasil = conn.ExecuteScalar<decimal>(query, new { awal = start.ToString("yyyy-MM-dd 00:00"), akhir = emd.ToString("yyyy-MM-dd 23:59:59") });
             }
             return hasil;
         }
