@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using ClosedXML.Excel;
 using SoftwareApotek.Class;
 using SoftwareApotek.Forms.Stok;
@@ -38,6 +39,18 @@ namespace SoftwareApotek.Tests
             new BarangClass().UpdateStokToko(12, "AS3");
             Assert.Equal(12, Db.Scalar<double>("SELECT stok_toko FROM barang WHERE kode_inventory='AS3'"));
             Assert.Equal("Awal 12", Db.Scalar<string>("SELECT GROUP_CONCAT(CONCAT(no_nota,' ',masuk)) FROM tb_kartu_stok1 WHERE kode_inventory='AS3'"));
+
+            // The owner clears the cell in the list: the stock is saved as 0.
+            var form = new AnalisaStokForm();
+            form.Show();
+            var grid = Db.Isi<DataGridView>(form, "dgBarang");
+            for (int i = 0; i < 500 && grid.Rows.Count == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            Db.Isi<TextBox>(form, "cariBrgTxt").Text = "AS3";
+            Db.Panggil(form, "cariBrgTxt_KeyDown", null, new KeyEventArgs(Keys.Return));
+            for (int i = 0; i < 500 && grid.Rows.Count != 1; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            grid[Db.Isi<DataGridViewColumn>(form, "cstok_toko").Index, 0].Value = DBNull.Value;
+            Assert.Equal(0, Db.Scalar<double>("SELECT stok_toko FROM barang WHERE kode_inventory='AS3'"));
+            form.Dispose();
         }
 
         [Fact]
@@ -96,7 +109,7 @@ namespace SoftwareApotek.Tests
                     if (baris[i][5] != "") ws.Cell(r, "J").Value = double.Parse(baris[i][5]);
                     ws.Cell(r, "L").Value = "PCS";
                     ws.Cell(r, "Q").Value = 1500;
-                    ws.Cell(r, "R").Value = 2000;
+                    if (i < 2) ws.Cell(r, "R").Value = 2000;
                 }
                 wb.SaveAs(file);
             }
@@ -110,10 +123,20 @@ namespace SoftwareApotek.Tests
             Assert.Equal("IM1 5 0 0,IM2 0 3 0,IM3 1 0 9", Db.Scalar<string>("SELECT GROUP_CONCAT(CONCAT(kode_inventory,' ',stok_toko,' ',stok_rumah,' ',stok_gudang) ORDER BY kode_inventory) FROM barang WHERE kode_inventory LIKE 'IM_'"));
             Assert.Equal(5, Db.Scalar<double>("SELECT masuk FROM tb_kartu_stok1 WHERE kode_inventory='IM1' AND transaksi='Stok Awal'"));
             Assert.Equal(9, Db.Scalar<double>("SELECT masuk FROM tb_kartu_stok3 WHERE kode_inventory='IM3' AND transaksi='Stok Awal'"));
+            // A blank selling price is 0, not the row above's.
+            Assert.Equal("2000.00 0.00", Db.Scalar<string>("SELECT GROUP_CONCAT(harga_jual ORDER BY kode_inventory SEPARATOR ' ') FROM barang WHERE kode_inventory IN ('IM2','IM3')"));
+            Assert.Equal(100, Db.Isi<int>(form, "progressx"));
             Assert.Equal("IMP", Db.Scalar<string>("SELECT nama FROM tb_supplier WHERE kode_supplier='IMP'"));
             Assert.Equal("Tetap", Db.Scalar<string>("SELECT nama FROM tb_supplier WHERE kode_supplier='SUPT'"));
             // The list joins tb_supplier, so the saved supplier brings the new items into it.
             Assert.Equal(2, new BarangClass().GetBarangAnalisaStok("", "IMP").Rows.Count);
+
+            // A second import whose file does not open is not taken for the first one's success.
+            typeof(AnalisaStokForm).GetField("Xfile", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, file + ".hilang");
+#pragma warning disable xUnit1031
+            Assert.ThrowsAny<Exception>(() => System.Threading.Tasks.Task.Run(() => Db.Panggil(form, "backgroundWorker1_DoWork", null, null)).Wait());
+#pragma warning restore xUnit1031
+            Assert.True(Db.Isi<int>(form, "progressx") < 100);
         }
 
         [Fact]
@@ -126,6 +149,12 @@ namespace SoftwareApotek.Tests
             Assert.Equal(5.5, rk.total_rekap);
             Assert.Equal("Barang RK1", rk.nama_barang);
             Assert.Equal(1000m, rk.harga_jual);
+
+            // An export that failed says so, and opens no file.
+            var form = new AnalisaStokForm();
+            typeof(AnalisaStokForm).GetField("hasilfile", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, Path.Combine(Path.GetTempPath(), "tidak-tersimpan.xlsx"));
+            var gagal = new System.ComponentModel.RunWorkerCompletedEventArgs(null, new Exception("Rekap tidak menjawab"), false);
+            Assert.Equal(1, Db.JawabPesan(() => Db.Panggil(form, "backgroundWorker2_RunWorkerCompleted", null, gagal)));
         }
     }
 }

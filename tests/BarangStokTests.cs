@@ -127,6 +127,14 @@ namespace SoftwareApotek.Tests
             Assert.Equal(0, bc.GetStokAkhir("BQ-1").stok_toko);
         }
 
+        /// <summary>An item list's grid once its search has answered as siap asks.</summary>
+        private static DataGridView Tunggu(Form daftar, Func<DataGridView, bool> siap)
+        {
+            var grid = Db.Isi<DataGridView>(daftar, "dgBarang");
+            for (int i = 0; i < 500 && !siap(grid); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            return grid;
+        }
+
         [Fact]
         public void EnterInTheItemListsTakesTheCurrentRowAndCloses()
         {
@@ -135,8 +143,7 @@ namespace SoftwareApotek.Tests
             foreach (Form daftar in new Form[] { new tampilBarangJ(), new tampilBarangB() })
             {
                 daftar.Show();
-                var grid = Db.Isi<DataGridView>(daftar, "dgBarang");
-                for (int i = 0; i < 500 && grid.Rows.Count < 2; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                var grid = Tunggu(daftar, g => g.Rows.Count >= 2);
                 grid.CurrentCell = grid[0, 1];
                 grid.Focus();
                 var enter = Message.Create(grid.Handle, 0x100, (IntPtr)Keys.Return, IntPtr.Zero);
@@ -144,6 +151,34 @@ namespace SoftwareApotek.Tests
                 grid.PreProcessMessage(ref enter);
                 Assert.Equal(kode, daftar.GetType().GetProperty("kodeBarang").GetValue(daftar));
                 Assert.True(daftar.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void TheItemListsTakeNoCodeWhenClosedAndBearEnterOnAnEmptySearch()
+        {
+            Db.Barang("BL-1");
+            Db.Barang("BL-2");
+            foreach (Func<Form> baru in new Func<Form>[] { () => new tampilBarangJ(), () => new tampilBarangB() })
+            {
+                // Closed by the window's own close after moving to a row: a cancel, as keluarBtn is.
+                Form tutup = baru();
+                tutup.Show();
+                var grid = Tunggu(tutup, g => g.Rows.Count >= 2);
+                grid.CurrentCell = grid[0, 1];
+                tutup.Close();
+                Assert.Equal("", tutup.GetType().GetProperty("kodeBarang").GetValue(tutup));
+
+                // A search that finds nothing, then Enter in the empty list.
+                Form kosong = baru();
+                kosong.Show();
+                Tunggu(kosong, g => g.Rows.Count >= 2);
+                Db.Isi<TextBox>(kosong, "cariBrgTxt").Text = "tidak-ada-barang";
+                Db.Panggil(kosong, "cari_KeyDown", null, new KeyEventArgs(Keys.Return));
+                grid = Tunggu(kosong, g => g.Rows.Count == 0);
+                var enter = new KeyEventArgs(Keys.Return);
+                Db.Panggil(kosong, "dgBarang_KeyDown", grid, enter);
+                Assert.True(enter.Handled);
             }
         }
 

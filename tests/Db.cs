@@ -68,17 +68,19 @@ namespace SoftwareApotek.Tests
                 Assert.False(c.Text.Contains("error occurred"), c.Text);
         }
 
-        /// <summary>Runs aksi, answering every message box that it shows with its default button.</summary>
-        public static void JawabPesan(Action aksi)
+        /// <summary>Runs aksi, answering every message box that it shows with its default button; gives how many it answered.</summary>
+        public static int JawabPesan(Action aksi)
         {
+            var dijawab = new System.Collections.Generic.HashSet<Form>();
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.GetType().Name.Contains("MessageBox")) f.Close();
+                    if (f.GetType().Name.Contains("MessageBox")) { dijawab.Add(f); f.Close(); }
             };
             timer.Start();
             try { aksi(); } finally { timer.Stop(); }
+            return dijawab.Count;
         }
 
         /// <summary>A fresh active item with its supplier and the given stock per location.</summary>

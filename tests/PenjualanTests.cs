@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using Microsoft.Reporting.WinForms;
 using SoftwareApotek.Class;
 using System.Windows.Forms;
@@ -127,6 +128,29 @@ namespace SoftwareApotek.Tests
             Db.Panggil(layar, "Baru");
             Assert.Equal(0m, Db.Isi<CurrencyTextBox>(layar, "GrandTotalDecMU").DecimalValue);
             Assert.Equal(0m, Db.Isi<CurrencyTextBox>(layar, "totalSubtotal_mu").DecimalValue);
+        }
+
+        [Fact]
+        public void DoubleClickingASaleLineShowsItsStockPerLocationAndTakesThePickedOne()
+        {
+            Db.Barang("JL4", toko: 1, rumah: 2, gudang: 3);
+            foreach (Form layar in new Form[] { new PenjualanForm(), new PenjualanFormMU() })
+            {
+                layar.Show();
+                Db.Isi<TextBox>(layar, "kodeBrgTxt").Text = "JL4";
+                Db.Panggil(layar, "kodeBrgTxt_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                Db.Isi<DoubleTextBox>(layar, "jumlhDbl").DoubleValue = 1;
+                Db.Panggil(layar, "addBtn_Click", null, EventArgs.Empty);
+                var baris = Db.Isi<DataGridView>(layar, "dgBeli");
+                baris.CurrentCell = baris[0, 0];
+                // What a double-click on the line raises.
+                typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(baris, new object[] { EventArgs.Empty });
+                var lokasi = Db.Isi<DataGridView>(layar, "dglokasi");
+                Assert.Equal(new[] { "1", "2", "3" }, lokasi.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
+                Db.Panggil(layar, "dglokasi_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 2));
+                Assert.Equal("Gudang", baris[Db.Isi<DataGridViewColumn>(layar, "clok").Index, 0].Value);
+                layar.Dispose();
+            }
         }
 
         [Fact]

@@ -34,6 +34,7 @@ namespace SoftwareApotek.Forms
                 Barang.tampilBarangB tb = new Barang.tampilBarangB();
                 tb.ShowDialog();
                 this.kodebrg.Text = tb.kodeBarang;
+                tb.Dispose();
                 bm = bc.cariBarang(this.kodebrg.Text);
                 if (bm == null)
                 {
@@ -108,9 +109,9 @@ namespace SoftwareApotek.Forms
 
         private void MutasiForm_KeyDown(object sender, KeyEventArgs e)
         {
-            // With KeyPreview on, Enter in any control, including kodebrg, also reaches this
-            // handler and is sent on as Tab.
-            if (e.KeyCode == Keys.Return)
+            // With KeyPreview on, Enter in any control but kodebrg also reaches this handler and is
+            // sent on as Tab; kodebrg's own lookup moves the focus.
+            if (e.KeyCode == Keys.Return && !this.kodebrg.Focused)
             {
                 SendKeys.Send("{TAB}");
             }

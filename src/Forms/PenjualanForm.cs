@@ -119,6 +119,7 @@ namespace SoftwareApotek.Forms
                 // The customer's discount is divided by 100 here, so a stored 10 becomes 0.1 for
                 // HitungTotal to multiply by.
                 diskonDbl.DoubleValue = browseKonsumen.diskon / 100;
+                browseKonsumen.Dispose();
             }
             else if (e.KeyCode == Keys.Enter)
             {
@@ -161,6 +162,7 @@ namespace SoftwareApotek.Forms
                 var tampilBarang = new SoftwareApotek.Forms.Barang.tampilBarangJ();
                 tampilBarang.ShowInTaskbar = false;
                 tampilBarang.ShowDialog();
+                tampilBarang.Dispose();
                 if (!string.IsNullOrEmpty(tampilBarang.kodeBarang))
                 {
                     var barang = new SoftwareApotek.Class.BarangModel();
@@ -354,6 +356,7 @@ namespace SoftwareApotek.Forms
                 b.total = GrandTotalDec.DecimalValue;
                 b.DATAJUAL = data;
                 b.ShowDialog();
+                b.Dispose();
                 if (b.LUNAS)
                 {
                     Baru();
@@ -369,9 +372,11 @@ namespace SoftwareApotek.Forms
             dgBeli.Rows.Clear();
             totalSubtotaldec.DecimalValue = 0;
             GrandTotalDec.DecimalValue = 0;
+            PembulatanText.DecimalValue = 0;
+            totalPokok.DecimalValue = 0;
             diskonDbl.DoubleValue = 0;
             kodeKonsumenText.Text = "001";
-            namaKonsumenText.Text = "";
+            namaKonsumenText.Text = "UMUM";
             KeteranganText.Text = "";
             kodeKonsumenText.Focus();
         }

@@ -115,6 +115,7 @@ namespace SoftwareApotek.Forms {
                 kodeKonsumenText.Text = kons.kode;
                 namaKonsumenText.Text = kons.nama;
                 diskonDbl.DoubleValue = kons.diskon / 100d;
+                kons.Dispose();
             } else if (e.KeyCode == Keys.Enter) {
                 SoftwareApotek.Class.KonsumenClass konsumenClass = new SoftwareApotek.Class.KonsumenClass();
                 SoftwareApotek.Class.tb_konsumen tb_konsumen = new SoftwareApotek.Class.tb_konsumen();
@@ -153,6 +154,7 @@ namespace SoftwareApotek.Forms {
                 SoftwareApotek.Forms.Barang.tampilBarangJ tampilBarangJ = new SoftwareApotek.Forms.Barang.tampilBarangJ();
                 tampilBarangJ.ShowInTaskbar = false;
                 tampilBarangJ.ShowDialog();
+                tampilBarangJ.Dispose();
 
                 if (!string.IsNullOrEmpty(tampilBarangJ.kodeBarang)) {
                     SoftwareApotek.Class.BarangModel barang = new SoftwareApotek.Class.BarangModel();
@@ -361,6 +363,7 @@ namespace SoftwareApotek.Forms {
                 BayarForm.total = this.GrandTotalDecMU.DecimalValue;
                 BayarForm.DATAJUAL = tb_jual;
                 BayarForm.ShowDialog();
+                BayarForm.Dispose();
                 // The screen is reset only when the payment form reports the sale as paid.
                 // Otherwise the lines stay for another attempt.
                 if (BayarForm.LUNAS) {
@@ -378,10 +381,12 @@ namespace SoftwareApotek.Forms {
             GrandTotalDec.DecimalValue = 0;
             totalSubtotal_mu.DecimalValue = 0;
             GrandTotalDecMU.DecimalValue = 0;
+            PembulatanText.DecimalValue = 0;
+            totalPokok.DecimalValue = 0;
             diskonDbl.DoubleValue = 0;
 
             kodeKonsumenText.Text = "001";
-            namaKonsumenText.Text = "";
+            namaKonsumenText.Text = "UMUM";
             KeteranganText.Text = "";
             kodeKonsumenText.Focus();
         }

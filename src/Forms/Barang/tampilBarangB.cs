@@ -10,7 +10,7 @@ namespace SoftwareApotek.Forms.Barang
     {
         /// <summary>
         /// Result read by the caller after the form closes. It is empty when the form is closed
-        /// with keluarBtn.
+        /// with keluarBtn or the title bar.
         /// </summary>
         public string kodeBarang { get; set; }
 
@@ -66,6 +66,8 @@ namespace SoftwareApotek.Forms.Barang
                     return task.Result;
                 });
 
+                // A result for text that has changed since is dropped; the newer search shows its own.
+                if (nama != cariBrgTxt.Text) return;
                 // AutoGenerateColumns is off, so the table must contain columns named as each
                 // column's DataPropertyName.
                 dgBarang.DataSource = data;
@@ -87,10 +89,11 @@ namespace SoftwareApotek.Forms.Barang
 
         private void dgBarang_KeyDown(object sender, KeyEventArgs e)
         {
-            int num = dgBarang.CurrentCell.ColumnIndex;
+            int num = dgBarang.CurrentCell?.ColumnIndex ?? -1;
 
             if (e.KeyCode == Keys.Return)
             {
+                e.Handled = true;
                 this.Dispose();
             }
         }
@@ -115,6 +118,15 @@ namespace SoftwareApotek.Forms.Barang
             // Cleared so the caller can tell a cancel from a pick.
             kodeBarang = "";
             this.Close();
+        }
+
+        /// <summary>
+        /// Closing the window, by keluarBtn or the title bar, is a cancel. A pick disposes the
+        /// form without closing it, so its code stays.
+        /// </summary>
+        private void tampilBarangB_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            kodeBarang = "";
         }
 
         private void dgBarang_CellContentClick(object sender, DataGridViewCellEventArgs e)

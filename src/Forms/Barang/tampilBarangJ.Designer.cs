@@ -274,6 +274,7 @@ namespace SoftwareApotek.Forms.Barang
             this.Style.MdiChild.IconVerticalAlignment = System.Windows.Forms.VisualStyles.VerticalAlignment.Center;
             this.Text = "Data Barang";
             this.Load += new System.EventHandler(this.tampilBarang_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.tampilBarangJ_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.dgBarang)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataBarangv2BindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataSetGrid)).EndInit();

@@ -76,7 +76,8 @@ namespace SoftwareApotek.Forms.Barang
             // Enter picks the current row, just as a double-click on the code column does.
             if (e.KeyCode == Keys.Return)
             {
-                var x = dgBarang.CurrentCell.ColumnIndex;
+                var x = dgBarang.CurrentCell?.ColumnIndex;
+                e.Handled = true;
                 this.Dispose();
             }
         }
@@ -102,6 +103,15 @@ namespace SoftwareApotek.Forms.Barang
             kodeBarang = "";
             this.Close();
 
+        }
+
+        /// <summary>
+        /// Closing the window, by keluarBtn or the title bar, is a cancel. A pick disposes the
+        /// form without closing it, so its code stays.
+        /// </summary>
+        private void tampilBarangJ_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            kodeBarang = "";
         }
 
         private void dgBarang_CellContentClick(object sender, DataGridViewCellEventArgs e)

@@ -149,6 +149,7 @@ WHERE  tb_beli.kode_supplier = tb_supplier.kode_supplier " + ST1;
                 // pick. A blank code drops the supplier filter on the next report.
                 this.kdSupplierTxt.Text = form.kode_supplier;
                 this.namaSupplTxt.Text = form.nama_supplier;
+                form.Dispose();
                 tampilLaporanBtn.Focus();
             }
         }
@@ -317,6 +318,7 @@ WHERE        barang.kode_barang = tb_beli_detail.kode_barang AND tb_beli_detail.
                 tampilBarangJ form = new tampilBarangJ();
                 form.ShowDialog();
                 this.kodeBrgTxt.Text = form.kodeBarang;
+                form.Dispose();
                 // The name is looked up only when the dialog returned a code. A blank code leaves
                 // the previous name in namaBrgTxt.
                 if (!string.IsNullOrEmpty(this.kodeBrgTxt.Text))

@@ -353,7 +353,9 @@ namespace SoftwareApotek.Forms.Stok
                 // columns change the grid alone.
                 if (e.ColumnIndex == cstok_toko.Index)
                 {
-                    stok = Convert.ToDouble(dgBarang[cstok_toko.Index, e.RowIndex].Value);
+                    // A cleared cell holds DBNull, which is saved as 0.
+                    object isi = dgBarang[cstok_toko.Index, e.RowIndex].Value;
+                    stok = isi is DBNull ? 0 : Convert.ToDouble(isi);
                     barang.UpdateStokToko(stok, kodeInventory);
                 }
             }
@@ -387,6 +389,8 @@ namespace SoftwareApotek.Forms.Stok
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
             var xfile = this.Xfile;
+            // An earlier import's 100 must not count for this one.
+            progressx = 0;
             // track_eror names the last stage reached or holds the last error text; the failure
             // message appends it.
             track_eror = "Openexcel";
@@ -437,7 +441,8 @@ namespace SoftwareApotek.Forms.Stok
             x = 3;
             while (x < totalRows)
             {
-                // Reset per row so a blank stock cell does not reuse the previous row's entry.
+                // Reset per row so a blank stock or price cell does not reuse the previous row's entry.
+                harga_jual = 0;
                 kstok1 = null;
                 kstok2 = null;
                 kstok3 = null;
@@ -917,7 +922,12 @@ namespace SoftwareApotek.Forms.Stok
         private void backgroundWorker2_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Opens the saved workbook through the shell with the application associated with
-            // .xlsx.
+            // .xlsx. A failed export opens nothing.
+            if (e.Error != null)
+            {
+                MessageBox.Show("Export Gagal " + e.Error.Message, "Konfirmasi", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             Process.Start(new ProcessStartInfo(hasilfile) { UseShellExecute = true });
         }
 

@@ -202,6 +202,8 @@ namespace SoftwareApotek.Forms.Stok
             }
 
 
+            // The saved counts become the ones the next save compares against.
+            cariBarang();
             // This message appears even when no location changed and nothing was written.
             MessageBox.Show("Data Penyesuaian Tersimpan", "Konfirmasi", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
