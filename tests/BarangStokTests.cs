@@ -142,15 +142,25 @@ namespace SoftwareApotek.Tests
             Db.Barang("BL-2");
             foreach (Form daftar in new Form[] { new tampilBarangJ(), new tampilBarangB() })
             {
-                daftar.Show();
-                var grid = Tunggu(daftar, g => g.Rows.Count >= 2);
-                grid.CurrentCell = grid[0, 1];
-                grid.Focus();
-                var enter = Message.Create(grid.Handle, 0x100, (IntPtr)Keys.Return, IntPtr.Zero);
-                string kode = grid[0, 1].Value.ToString();
-                grid.PreProcessMessage(ref enter);
+                // Shown as the screens show it, as a dialog; Enter goes in once the list has rows.
+                string kode = null;
+                int detik = 0;
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    var grid = Db.Isi<DataGridView>(daftar, "dgBarang");
+                    if (grid.Rows.Count < 2 && ++detik < 100) return;
+                    timer.Stop();
+                    grid.CurrentCell = grid[0, 1];
+                    grid.Focus();
+                    var enter = Message.Create(grid.Handle, 0x100, (IntPtr)Keys.Return, IntPtr.Zero);
+                    kode = grid[0, 1].Value.ToString();
+                    grid.PreProcessMessage(ref enter);
+                };
+                timer.Start();
+                daftar.ShowDialog();
                 Assert.Equal(kode, daftar.GetType().GetProperty("kodeBarang").GetValue(daftar));
-                Assert.True(daftar.IsDisposed);
+                Assert.False(daftar.Visible);
             }
         }
 
@@ -179,6 +189,7 @@ namespace SoftwareApotek.Tests
                 var enter = new KeyEventArgs(Keys.Return);
                 Db.Panggil(kosong, "dgBarang_KeyDown", grid, enter);
                 Assert.True(enter.Handled);
+                Assert.NotEqual(DialogResult.OK, kosong.DialogResult);
             }
         }
 

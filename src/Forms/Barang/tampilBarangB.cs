@@ -83,6 +83,7 @@ namespace SoftwareApotek.Forms.Barang
             // Only a double-click on the code column closes the form.
             if (e.ColumnIndex == 0)
             {
+                DialogResult = DialogResult.OK;
                 this.Dispose();
             }
         }
@@ -94,6 +95,8 @@ namespace SoftwareApotek.Forms.Barang
             if (e.KeyCode == Keys.Return)
             {
                 e.Handled = true;
+                // With no current row there is nothing to pick, so the form goes as a cancel.
+                if (dgBarang.CurrentCell != null) DialogResult = DialogResult.OK;
                 this.Dispose();
             }
         }
@@ -107,6 +110,7 @@ namespace SoftwareApotek.Forms.Barang
             if (keyData == Keys.Return && dgBarang.Focused && dgBarang.CurrentRow != null)
             {
                 kodeBarang = dgBarang[0, dgBarang.CurrentRow.Index].Value?.ToString() ?? "";
+                DialogResult = DialogResult.OK;
                 this.Dispose();
                 return true;
             }
@@ -121,12 +125,12 @@ namespace SoftwareApotek.Forms.Barang
         }
 
         /// <summary>
-        /// Closing the window, by keluarBtn or the title bar, is a cancel. A pick disposes the
-        /// form without closing it, so its code stays.
+        /// Closing the window, by keluarBtn or the title bar, is a cancel. A pick sets OK before
+        /// the form goes, so its code stays.
         /// </summary>
         private void tampilBarangB_FormClosing(object sender, FormClosingEventArgs e)
         {
-            kodeBarang = "";
+            if (DialogResult != DialogResult.OK) kodeBarang = "";
         }
 
         private void dgBarang_CellContentClick(object sender, DataGridViewCellEventArgs e)

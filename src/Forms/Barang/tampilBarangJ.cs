@@ -66,6 +66,7 @@ namespace SoftwareApotek.Forms.Barang
             // form open.
             if (e.ColumnIndex == 0)
             {
+                DialogResult = DialogResult.OK;
                 Dispose();
             }
         }
@@ -78,6 +79,8 @@ namespace SoftwareApotek.Forms.Barang
             {
                 var x = dgBarang.CurrentCell?.ColumnIndex;
                 e.Handled = true;
+                // With no current row there is nothing to pick, so the form goes as a cancel.
+                if (dgBarang.CurrentCell != null) DialogResult = DialogResult.OK;
                 this.Dispose();
             }
         }
@@ -91,6 +94,7 @@ namespace SoftwareApotek.Forms.Barang
             if (keyData == Keys.Return && dgBarang.Focused && dgBarang.CurrentRow != null)
             {
                 kodeBarang = dgBarang[0, dgBarang.CurrentRow.Index].Value?.ToString() ?? "";
+                DialogResult = DialogResult.OK;
                 this.Dispose();
                 return true;
             }
@@ -106,12 +110,12 @@ namespace SoftwareApotek.Forms.Barang
         }
 
         /// <summary>
-        /// Closing the window, by keluarBtn or the title bar, is a cancel. A pick disposes the
-        /// form without closing it, so its code stays.
+        /// Closing the window, by keluarBtn or the title bar, is a cancel. A pick sets OK before
+        /// the form goes, so its code stays.
         /// </summary>
         private void tampilBarangJ_FormClosing(object sender, FormClosingEventArgs e)
         {
-            kodeBarang = "";
+            if (DialogResult != DialogResult.OK) kodeBarang = "";
         }
 
         private void dgBarang_CellContentClick(object sender, DataGridViewCellEventArgs e)
