@@ -109,8 +109,8 @@ namespace SoftwareApotek.Forms
 
         private void MutasiForm_KeyDown(object sender, KeyEventArgs e)
         {
-            // With KeyPreview on, Enter in any control but kodebrg also reaches this handler and is
-            // sent on as Tab; kodebrg's own lookup moves the focus.
+            // With KeyPreview on, Enter in any control reaches this handler and is sent on as Tab,
+            // except in kodebrg, whose own lookup moves the focus.
             if (e.KeyCode == Keys.Return && !this.kodebrg.Focused)
             {
                 SendKeys.Send("{TAB}");
