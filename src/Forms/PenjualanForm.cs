@@ -91,7 +91,7 @@ namespace SoftwareApotek.Forms
             this.Style.TitleBar.HelpButtonForeColor = Color.DarkGray;
             this.Style.TitleBar.IconHorizontalAlignment = HorizontalAlignment.Left;
             // The title bar and the form share a single Font instance.
-            this.Style.TitleBar.Font = this.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Style.TitleBar.Font = this.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.Style.TitleBar.TextHorizontalAlignment = HorizontalAlignment.Center;
             this.Style.TitleBar.TextVerticalAlignment = System.Windows.Forms.VisualStyles.VerticalAlignment.Center;
         }

@@ -10,7 +10,7 @@ namespace SoftwareApotek.Forms.Barang
             InitializeComponent();
             this.Style.TitleBar.Height = 26;
             this.Style.TitleBar.BackColor = System.Drawing.Color.White;
-            this.Style.TitleBar.IconBackColor = System.Drawing.Color.FromArgb((int)(((byte)(15))), (int)(((byte)(161))), (int)(((byte)(212))));
+            this.Style.TitleBar.IconBackColor = System.Drawing.Color.FromArgb(15, 161, 212);
             this.BackColor = System.Drawing.Color.White;
             this.Style.TitleBar.ForeColor = System.Drawing.ColorTranslator.FromHtml("#343434");
             this.Style.TitleBar.CloseButtonForeColor = System.Drawing.Color.DarkGray;
@@ -18,7 +18,7 @@ namespace SoftwareApotek.Forms.Barang
             this.Style.TitleBar.MinimizeButtonForeColor = System.Drawing.Color.DarkGray;
             this.Style.TitleBar.HelpButtonForeColor = System.Drawing.Color.DarkGray;
             this.Style.TitleBar.IconHorizontalAlignment = HorizontalAlignment.Left;
-            this.Style.TitleBar.Font = this.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Style.TitleBar.Font = this.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 
             this.Style.TitleBar.TextHorizontalAlignment = HorizontalAlignment.Center;
             this.Style.TitleBar.TextVerticalAlignment = System.Windows.Forms.VisualStyles.VerticalAlignment.Center;

@@ -29,7 +29,7 @@ namespace SoftwareApotek.Forms.Barang
             this.Style.TitleBar.HelpButtonForeColor = System.Drawing.Color.DarkGray;
 
             this.Style.TitleBar.IconHorizontalAlignment = HorizontalAlignment.Left;
-            this.Style.TitleBar.Font = this.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Style.TitleBar.Font = this.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.Style.TitleBar.TextHorizontalAlignment = HorizontalAlignment.Center;
             this.Style.TitleBar.TextVerticalAlignment = System.Windows.Forms.VisualStyles.VerticalAlignment.Center;
         }

@@ -73,7 +73,7 @@ namespace SoftwareApotek.Forms.Stok
             Style.TitleBar.IconHorizontalAlignment = HorizontalAlignment.Left;
 
             //Change title bar text font
-            Style.TitleBar.Font = this.Font = new Font("Microsoft Sans Serif", 11f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            Style.TitleBar.Font = this.Font = new Font("Microsoft Sans Serif", 11f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 
             //Change title bar text Alignment
             Style.TitleBar.TextHorizontalAlignment = HorizontalAlignment.Center;

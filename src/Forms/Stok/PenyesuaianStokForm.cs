@@ -68,7 +68,7 @@ namespace SoftwareApotek.Forms.Stok
             this.Style.TitleBar.IconHorizontalAlignment = System.Windows.Forms.HorizontalAlignment.Left;
 
             // One font is assigned to both the title bar and the form body.
-            this.Style.TitleBar.Font = this.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Style.TitleBar.Font = this.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.Style.TitleBar.TextHorizontalAlignment = System.Windows.Forms.HorizontalAlignment.Center;
             this.Style.TitleBar.TextVerticalAlignment = System.Windows.Forms.VisualStyles.VerticalAlignment.Center;
         }
@@ -87,10 +87,10 @@ namespace SoftwareApotek.Forms.Stok
             BarangClass _cls = new BarangClass();
             BarangModel _model = _cls.cariBarang(kodeBarang);
 
-            ((Control)kodeBarangTxt).Text = _model.kode_inventory;
-            ((Control)namaBarangTxt).Text = _model.nama_barang;
-            ((Control)kategoriTxt).Text = _model.merk;
-            ((Control)satuanTxt).Text = _model.satuan;
+            kodeBarangTxt.Text = _model.kode_inventory;
+            namaBarangTxt.Text = _model.nama_barang;
+            kategoriTxt.Text = _model.merk;
+            satuanTxt.Text = _model.satuan;
             StokRumahDbl.DoubleValue = _model.stok_rumah;
             stok_rumah.DoubleValue = _model.stok_rumah;
 
@@ -135,8 +135,8 @@ namespace SoftwareApotek.Forms.Stok
                 tb_kartu_stok data = new tb_kartu_stok();
                 // Note number is the adjustment date as yyMMdd, a hyphen, then the item code. All
                 // three locations share the same number for one item and date.
-                data.no_nota = dateTimePicker1.Value.Date.ToString("yyMMdd") + "-" + ((Control)kodeBarangTxt).Text;
-                data.kode_barang = ((Control)kodeBarangTxt).Text;
+                data.no_nota = dateTimePicker1.Value.Date.ToString("yyMMdd") + "-" + kodeBarangTxt.Text;
+                data.kode_barang = kodeBarangTxt.Text;
                 // The entered count is recorded as incoming with zero outgoing, rather than as the
                 // difference from the old count.
                 data.masuk = StokTokoDbl.DoubleValue;
@@ -151,9 +151,9 @@ namespace SoftwareApotek.Forms.Stok
                 var tr = conn.BeginTransaction();
                 // Clear, insert, then update the master, all inside the transaction, so the three
                 // steps commit together or not at all.
-                _cls.ClearStok(((Control)kodeBarangTxt).Text, conn, tr, "Toko");
+                _cls.ClearStok(kodeBarangTxt.Text, conn, tr, "Toko");
                 _cls.InsertStok(data, conn, tr, "Toko");
-                _cls.UpdateStokMaster("Toko", ((Control)kodeBarangTxt).Text, StokTokoDbl.DoubleValue, conn, tr);//inputan dari penyesuaian stok
+                _cls.UpdateStokMaster("Toko", kodeBarangTxt.Text, StokTokoDbl.DoubleValue, conn, tr);//inputan dari penyesuaian stok
                 tr.Commit();
                 conn.Close();
 
@@ -162,8 +162,8 @@ namespace SoftwareApotek.Forms.Stok
             if (StokRumahDbl.DoubleValue != stok_rumah.DoubleValue)
             {
                 tb_kartu_stok data = new tb_kartu_stok();
-                data.no_nota = dateTimePicker1.Value.Date.ToString("yyMMdd") + "-" + ((Control)kodeBarangTxt).Text;
-                data.kode_barang = ((Control)kodeBarangTxt).Text;
+                data.no_nota = dateTimePicker1.Value.Date.ToString("yyMMdd") + "-" + kodeBarangTxt.Text;
+                data.kode_barang = kodeBarangTxt.Text;
                 data.masuk = StokRumahDbl.DoubleValue;
                 data.keluar = 0;
                 data.tanggal = dateTimePicker1.Value.Date;
@@ -172,9 +172,9 @@ namespace SoftwareApotek.Forms.Stok
 
                 conn.Open();
                 var tr = conn.BeginTransaction();
-                _cls.ClearStok(((Control)kodeBarangTxt).Text, conn, tr, "Rumah");
+                _cls.ClearStok(kodeBarangTxt.Text, conn, tr, "Rumah");
                 _cls.InsertStok(data, conn, tr, "Rumah");
-                _cls.UpdateStokMaster("Rumah", ((Control)kodeBarangTxt).Text, StokRumahDbl.DoubleValue, conn, tr);//inputan dari penyesuaian stok
+                _cls.UpdateStokMaster("Rumah", kodeBarangTxt.Text, StokRumahDbl.DoubleValue, conn, tr);//inputan dari penyesuaian stok
                 tr.Commit();
                 conn.Close();
 
@@ -183,8 +183,8 @@ namespace SoftwareApotek.Forms.Stok
             if (StokGudangDbl.DoubleValue != stok_gudang.DoubleValue)
             {
                 tb_kartu_stok data = new tb_kartu_stok();
-                data.no_nota = dateTimePicker1.Value.Date.ToString("yyMMdd") + "-" + ((Control)kodeBarangTxt).Text;
-                data.kode_barang = ((Control)kodeBarangTxt).Text;
+                data.no_nota = dateTimePicker1.Value.Date.ToString("yyMMdd") + "-" + kodeBarangTxt.Text;
+                data.kode_barang = kodeBarangTxt.Text;
                 data.masuk = StokGudangDbl.DoubleValue;
                 data.keluar = 0;
                 data.tanggal = dateTimePicker1.Value.Date;
@@ -193,9 +193,9 @@ namespace SoftwareApotek.Forms.Stok
 
                 conn.Open();
                 var tr = conn.BeginTransaction();
-                _cls.ClearStok(((Control)kodeBarangTxt).Text, conn, tr, "Gudang");
+                _cls.ClearStok(kodeBarangTxt.Text, conn, tr, "Gudang");
                 _cls.InsertStok(data, conn, tr, "Gudang");
-                _cls.UpdateStokMaster("Gudang", ((Control)kodeBarangTxt).Text, StokGudangDbl.DoubleValue, conn, tr);//inputan dari penyesuaian stok
+                _cls.UpdateStokMaster("Gudang", kodeBarangTxt.Text, StokGudangDbl.DoubleValue, conn, tr);//inputan dari penyesuaian stok
                 tr.Commit();
                 conn.Close();
 
