@@ -159,12 +159,12 @@ namespace SoftwareApotek.Class
             // commit or rollback for all of it.
             string sql_tb_jual = "INSERT INTO tb_jual SET no_nota=@no_nota,tgl_nota=@tgl_nota,kode_operator=@kode_operator,kode_konsumen=@kode_konsumen,total_subtotal=@total_subtotal,total_subtotal_mu=@total_subtotal_mu,total_diskon=@total_diskon,grand_total=@grand_total,grand_total_mu=@grand_total_mu,pembulatan=@pembulatan,cash=@cash,edc=@edc,qris=@qris,status_nota=@status_nota,total_pokok=@total_pokok";
             //INSERT TB JUAL
-            SqlMapper.Execute(con, sql_tb_jual, tb_Jual, tr);
+            con.Execute(sql_tb_jual, tb_Jual, tr);
             //INSERT DETAIL
             string sql_detail = "INSERT INTO tb_jual_detail SET  no_nota=@no_nota, lokasi=@lokasi,kode_inventory=@kode_barang,jumlah=@jumlah,harga=@harga,satuan=@satuan,harga_mu=@harga_mu,subtotal_mu=@subtotal_mu,subtotal=@subtotal,harga_pokok=@harga_pokok,subtotal_pokok=@subtotal_pokok,laba=@laba";
                 // Dapper runs this statement once per element of detail. Each element must supply
                 // no_nota, lokasi, kode_barang and the price fields.
-                SqlMapper.Execute(con, sql_detail, tb_Jual.detail, tr);
+                con.Execute(sql_detail, tb_Jual.detail, tr);
 
             DateTime tn = DateTime.Now;
             foreach (var item in tb_Jual.detail)
@@ -205,7 +205,7 @@ namespace SoftwareApotek.Class
             awal += thn;
     // Read inside the caller's transaction. Five-digit zero padding keeps the string MAX in step
     // with numeric order within one prefix.
-    var grab = SqlMapper.QueryFirstOrDefault<string>(con, "select max(no_nota) from tb_jual FOR UPDATE", transaction: tr);
+    var grab = con.QueryFirstOrDefault<string>("select max(no_nota) from tb_jual FOR UPDATE", transaction: tr);
             string nota = "";
             // With no receipts at all, numbering starts at 00001.
             if (string.IsNullOrEmpty(grab))

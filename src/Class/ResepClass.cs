@@ -60,7 +60,7 @@ namespace SoftwareApotek.Class
                 using (MySqlConnection con = new MySqlConnection(VarGlobal.Constring))
                 {
                     string txt= "";
-                    txt = Dapper.SqlMapper.ExecuteScalar<string>(con, "select satuan from barang where kode_barang=@kode", new { kode = this.kode_barang });
+                    txt = con.ExecuteScalar<string>("select satuan from barang where kode_barang=@kode", new { kode = this.kode_barang });
                     return txt;
                 }
             }
@@ -76,7 +76,7 @@ namespace SoftwareApotek.Class
                 using (MySqlConnection con = new MySqlConnection(VarGlobal.Constring))
                 {
                     decimal txt = 0;
-                    txt = Dapper.SqlMapper.ExecuteScalar<decimal>(con, "select harga_resep from barang where kode_barang=@kode", new { kode = this.kode_barang });
+                    txt = con.ExecuteScalar<decimal>("select harga_resep from barang where kode_barang=@kode", new { kode = this.kode_barang });
                     return txt;
                 }
             }
@@ -92,7 +92,7 @@ namespace SoftwareApotek.Class
                 using (MySqlConnection con = new MySqlConnection(VarGlobal.Constring))
                 {
                     decimal hp = 0;
-                    hp = Dapper.SqlMapper.ExecuteScalar<decimal>(con, "select harga_beli_terakhir from barang where kode_barang=@kode", new { kode = this.kode_barang });
+                    hp = con.ExecuteScalar<decimal>("select harga_beli_terakhir from barang where kode_barang=@kode", new { kode = this.kode_barang });
                     return hp;
                 }
             }
