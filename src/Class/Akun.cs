@@ -23,11 +23,9 @@ namespace SoftwareApotek.Class
         {
             string sql = " SELECT CONCAT(a.no_akun,' - ',a.akun_perkiraan) FROM tb_akun a " +
                 "  WHERE (a.akun_perkiraan LIKE 'KAS%' OR a.akun_perkiraan LIKE 'BANK%') AND a.saldo!='header' ";
-            List<string> dt = new List<string>();
             using (MySqlConnection con=new MySqlConnection(VarGlobal.Constring))
             {
-                dt = con.Query<string>(sql).ToList();
-                return  dt;
+                return con.Query<string>(sql).ToList();
             }
         }
     }

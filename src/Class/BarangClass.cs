@@ -31,11 +31,11 @@ namespace SoftwareApotek.Class
             string Sql4 = "update tb_kartu_stok3 set kode_inventory=@kode_baru where kode_inventory=@kode_lama";
             try
             {
-                int brg = con.Execute(Sql, new { kode_baru, kode_lama }, tr);
-                int jual = con.Execute(Sql1, new { kode_baru, kode_lama }, tr);
-                int stok1 = con.Execute(Sql2, new { kode_baru, kode_lama }, tr);
-                int stok2 = con.Execute(Sql3, new { kode_baru, kode_lama }, tr);
-                int stok3 = con.Execute(Sql4, new { kode_baru, kode_lama }, tr);
+                con.Execute(Sql, new { kode_baru, kode_lama }, tr);
+                con.Execute(Sql1, new { kode_baru, kode_lama }, tr);
+                con.Execute(Sql2, new { kode_baru, kode_lama }, tr);
+                con.Execute(Sql3, new { kode_baru, kode_lama }, tr);
+                con.Execute(Sql4, new { kode_baru, kode_lama }, tr);
 
                 return true;
             }
@@ -59,7 +59,7 @@ namespace SoftwareApotek.Class
                 conn.Open();
                 var tr = conn.BeginTransaction();
                 string s = "update barang set stok_toko=@jml_toko where kode_inventory=@kode";
-                var hasil = conn.Execute(s, new { kode, jml_toko }, tr);
+                conn.Execute(s, new { kode, jml_toko }, tr);
                 tb_kartu_stok ks = new tb_kartu_stok();
                 // delete stok 
                 sc.ClearStok(kode, conn, tr, "Toko");
@@ -84,7 +84,6 @@ namespace SoftwareApotek.Class
         public DataTable GetBarangRekapStok()
         {
             DataTable dt = new DataTable();
-            int th_skr = DateTime.Now.Year;
             // Every item with no filter or limit. The inner join leaves out items whose supplier
             // has no tb_supplier row.
             string Sql = @"SELECT
@@ -115,7 +114,6 @@ namespace SoftwareApotek.Class
             ON tb_supplier.kode_supplier = barang.kd_supplier ";
             using (MySqlConnection conn = new MySqlConnection(VarGlobal.Constring))
             {
-                th_skr = DateTime.Now.Year;
                 conn.Open();
                 MySqlCommand cmd = new MySqlCommand(Sql, conn);
                 cmd.Parameters.AddWithValue("tglawal1", "2024-07-01");
@@ -147,15 +145,12 @@ namespace SoftwareApotek.Class
         }
         public List<string> GetBarangTest()
         {
-            DataTable dt = new DataTable();
-            int th_skr = DateTime.Now.Year;
             string Sql = @"SELECT
           barang.kode_inventory from barang
            ";
             using (MySqlConnection conn = new MySqlConnection(VarGlobal.Constring))
             {
-                var barangs = conn.Query<string>(Sql).ToList();
-                return barangs;
+                return conn.Query<string>(Sql).ToList();
             }
         }
         /// <summary>
@@ -270,14 +265,12 @@ namespace SoftwareApotek.Class
 
                 const string Sql = @"select stok_toko,stok_rumah,stok_gudang 
                             from barang where kode_inventory=@kode";
-                StokAkhir s = conn.QueryFirstOrDefault<StokAkhir>(Sql,
+                return conn.QueryFirstOrDefault<StokAkhir>(Sql,
                        new { kode = kode_inventory });
-                return s;
             }
         }
         public BarangModel cariBarang(string cari)
         {
-            BarangModel br = new BarangModel();
             // kd_supplier comes back as "code name" rather than the bare code, and `order` is
             // aliased to jml_order to fill the model. The inner join gives null when the supplier
             // row is not found.
@@ -309,9 +302,7 @@ FROM tb_supplier
     ON tb_supplier.kode_supplier = barang.kd_supplier  where kode_inventory=@kode";
             using (MySqlConnection conn = new MySqlConnection(VarGlobal.Constring))
             {
-                br = conn.QueryFirstOrDefault<BarangModel>(Sql, new { kode = cari });
-               
-                return br;
+                return conn.QueryFirstOrDefault<BarangModel>(Sql, new { kode = cari });
             }
         }
         /// <summary>
@@ -320,10 +311,9 @@ FROM tb_supplier
         /// </summary>
         private int CariKode(string kodeBarang, MySqlConnection conn, MySqlTransaction tr)
         {
-            int exist = conn.ExecuteScalar<int>(
+            return conn.ExecuteScalar<int>(
                 "Select count(*) from barang where kode_inventory=@kodeBarang",
                 new { kodeBarang }, tr);
-            return exist;
         }
         /// <summary>
         /// Returns active items whose name contains the text, ordered by name.
@@ -336,8 +326,7 @@ FROM tb_supplier
                 var data = await con.QueryAsync<BarangModel>(sql, new { cari = "%" + cariBarang + "%" }).ConfigureAwait(false);
                 // The cast works because Dapper's default buffered query returns a List<T>. An
                 // unbuffered query would make it fail.
-                List<BarangModel> barangs = (List<BarangModel>)data;
-                return barangs;
+                return (List<BarangModel>)data;
             }
         }
         public async Task<BarangModel> GetBarang(string kodeBarang)
@@ -345,8 +334,7 @@ FROM tb_supplier
             using (MySqlConnection con = new MySqlConnection(VarGlobal.Constring))
             {
                 string sql = "Select * From barang WHERE (kode_inventory=@kode)";
-                var barang = await con.QueryFirstOrDefaultAsync<BarangModel>(sql, new { kode = kodeBarang }).ConfigureAwait(false);
-                return barang;
+                return await con.QueryFirstOrDefaultAsync<BarangModel>(sql, new { kode = kodeBarang }).ConfigureAwait(false);
             }
         }
         /// <summary>
@@ -455,7 +443,6 @@ FROM tb_supplier
         /// </summary>
         public void Insert(BarangModel barang,List<tb_kartu_stok> ks)
         {
-            StokClass storClass = new StokClass();
             const string Sql = @"INSERT INTO barang SET kode_inventory=@kode_inventory,
        nama_barang=@nama_barang,merk=@merk,aplikasi_barang=@aplikasi_barang,satuan=@satuan,satuan2=@satuan2,kd_supplier=@kd_supplier,harga_beli_akhir=@harga_beli_akhir,harga_jual=@harga_jual,tgl_daftar=@tgl_daftar,is_aktif='Y',lokasi_toko=@lokasi_toko,lokasi_rumah=@lokasi_rumah,lokasi_gudang=@lokasi_gudang,tgl_masuk=@tgl_masuk,stok_toko=@stok_toko,stok_rumah=@stok_rumah,stok_gudang=@stok_gudang";
             using (MySqlConnection conn = new MySqlConnection(VarGlobal.Constring))
@@ -655,20 +642,16 @@ FROM tb_supplier
         /// </summary>
         public decimal HargaPokok(string kode,MySqlConnection con,MySqlTransaction tr)
         {
-            decimal hp = 0;
-            decimal subtotal = 0;
-            decimal subqty = 0;
-            subtotal = con.ExecuteScalar<decimal>("select sum(harga_beli) " +
+            decimal subtotal = con.ExecuteScalar<decimal>("select sum(harga_beli) " +
                 "from tb_kartu_stok where kode_barang=@kode",new { kode},tr);
-            subqty = con.ExecuteScalar<decimal>("select sum(masuk) " +
+            decimal subqty = con.ExecuteScalar<decimal>("select sum(masuk) " +
                 "from tb_kartu_stok where kode_barang=@kode", new { kode }, tr);
             // Both sums must be positive, so the average query never divides by zero. No rows give
             // SUM = NULL, which reads as 0 and returns 0.
             if (subtotal > 0 && subqty > 0)
             {
-                hp = con.QueryFirstOrDefault<decimal>("select sum(harga_beli*masuk)/sum(masuk) from tb_kartu_stok where kode_barang=@kode"
+                return con.QueryFirstOrDefault<decimal>("select sum(harga_beli*masuk)/sum(masuk) from tb_kartu_stok where kode_barang=@kode"
                     , new { kode },tr);
-                return hp;
             }
             else
             {
@@ -724,10 +707,8 @@ FROM tb_supplier
         {
             using (MySqlConnection conn = new MySqlConnection(VarGlobal.Constring))
             {
-                List<string> satuan = new List<string>();
                 const string Sql = @"SELECT merk FROM barang GROUP BY merk";
-                satuan = conn.Query<string>(Sql).ToList();
-                return satuan;
+                return conn.Query<string>(Sql).ToList();
             }
         }
         /// <summary>
@@ -781,11 +762,9 @@ FROM tb_supplier
 
         public double StokAkhir(string kodeBarang)
         {
-            double stok = 0;
             using (MySqlConnection conn = new MySqlConnection(VarGlobal.Constring))
             {
-                stok = conn.ExecuteScalar<double>("select stok from barang where kode_barang=@kode", new { kode = kodeBarang });
-                return stok;
+                return conn.ExecuteScalar<double>("select stok from barang where kode_barang=@kode", new { kode = kodeBarang });
             }
         }
         /// <summary>

@@ -30,7 +30,6 @@ namespace SoftwareApotek.Class
             int jt = con.ExecuteScalar<int>("SELECT COUNT(*) FROM tb_mutasi WHERE tgl_mutasi Like @tgl",
                 new { tgl = tgl.ToString("yyyy-MM") + "%" },tr);
             string noz = "0000" + jt;
-            jt = jt + 1;
             noz = noz.Substring(noz.Length - 5, 5);
             nomor = nomor + noz;
             return nomor;

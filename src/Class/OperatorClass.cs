@@ -34,9 +34,8 @@ ON DUPLICATE KEY UPDATE username=@username,divisi=@divisi,nama=@nama,alamat=@ala
         {
             using (var con = new MySqlConnection(VarGlobal.Constring))
             {
-                int result = con.Execute("update tb_operator set password=md5(@pass) where username=@no",
+                return con.Execute("update tb_operator set password=md5(@pass) where username=@no",
                     new { pass = PasswordBaru, no = NoOperator });
-                return result;
             }
 
         }
@@ -50,8 +49,7 @@ ON DUPLICATE KEY UPDATE username=@username,divisi=@divisi,nama=@nama,alamat=@ala
 
             using (var con = new MySqlConnection(VarGlobal.Constring))
             {
-                List<tb_operator> result = (List<tb_operator>)con.Query<tb_operator>(sql, new { cari = "%" + cari + "%" });
-                return result;
+                return (List<tb_operator>)con.Query<tb_operator>(sql, new { cari = "%" + cari + "%" });
             }
         }
 
@@ -60,8 +58,7 @@ ON DUPLICATE KEY UPDATE username=@username,divisi=@divisi,nama=@nama,alamat=@ala
             string sql = "Select * From tb_operator where username=@no AND hapus='N'";
             using (var con = new MySqlConnection(VarGlobal.Constring))
             {
-                var result = con.QueryFirstOrDefault<tb_operator>(sql, new { no = noKaryawan });
-                return result;
+                return con.QueryFirstOrDefault<tb_operator>(sql, new { no = noKaryawan });
             }
         }
 
@@ -74,8 +71,7 @@ ON DUPLICATE KEY UPDATE username=@username,divisi=@divisi,nama=@nama,alamat=@ala
                 if (cek > 0)
                 {
                     var sql = "select * from tb_operator where username=@no_karyawan and password=md5(@pass) AND hapus='N'";
-                    var result = con.QueryFirst<tb_operator>(sql, new { no_karyawan = nama, pass = password });
-                    return result;
+                    return con.QueryFirst<tb_operator>(sql, new { no_karyawan = nama, pass = password });
                 }
                 else
                 {

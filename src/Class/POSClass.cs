@@ -41,9 +41,7 @@ namespace SoftwareApotek.Class
         public decimal subtotal_pokok
         {
             get {
-                decimal total = 0;
-                total = harga_pokok * (decimal)jumlah;
-                return total;
+                return harga_pokok * (decimal)jumlah;
             }
             set
             {
@@ -51,9 +49,7 @@ namespace SoftwareApotek.Class
             }
         }
         public decimal laba { get {
-                decimal total = 0;
-                total = subtotal - subtotal_pokok;
-                return total;
+                return subtotal - subtotal_pokok;
             } set { } }
     }
 }

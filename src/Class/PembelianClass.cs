@@ -25,8 +25,7 @@ namespace SoftwareApotek.Class
                 {
                     con.Execute("DELETE FROM tb_kartu_stok1 WHERE no_nota=@no_faktur AND transaksi='Pembelian'; DELETE FROM tb_kartu_stok2 WHERE no_nota=@no_faktur AND transaksi='Pembelian'; DELETE FROM tb_kartu_stok3 WHERE no_nota=@no_faktur AND transaksi='Pembelian'", new { no_faktur = no_faktur }, transaction: tr);
                     string sql = @"select * from tb_beli_detail WHERE no_faktur=@no_faktur";
-                    List<tb_beli_detail> list = new List<tb_beli_detail>();
-                    list = con.Query<tb_beli_detail>(sql,new { no_faktur = no_faktur }, transaction: tr).ToList();
+                    List<tb_beli_detail> list = con.Query<tb_beli_detail>(sql,new { no_faktur = no_faktur }, transaction: tr).ToList();
 
                     var sqlHapusBrg = @"UPDATE barang SET harga_pokok_rata2=@harga_pokok where kode_barang=@kode_barang";
 
@@ -159,8 +158,7 @@ namespace SoftwareApotek.Class
             string sql = @" SELECT tb_beli.no_faktur,tb_beli.kode_supplier,tb_supplier.nama nama_supplier,tb_beli.ppn,tb_beli.tgl_faktur,tb_beli.jatuh_tempo,tb_beli.kode_operator,tb_beli.total_subtotal,tb_beli.total_diskon,tb_beli.total_ppn,tb_beli.grand_total,tb_beli.dibayar,tb_beli.keterangan,tb_beli.waktu,tb_beli.jumlah_dibayar,tb_beli.jumlah_sisa  FROM tb_beli INNER JOIN tb_supplier ON tb_beli.kode_supplier = tb_supplier.kode_supplier WHERE no_faktur=@nofaktur";
             using (var con = new MySqlConnection(VarGlobal.Constring))
             {
-                var beli = new tb_beli();
-                beli = con.QueryFirstOrDefault<tb_beli>(sql, new { nofaktur = noFaktur });
+                var beli = con.QueryFirstOrDefault<tb_beli>(sql, new { nofaktur = noFaktur });
                 if (beli == null)
                 {
                     return null;

@@ -166,7 +166,6 @@ namespace SoftwareApotek.Class
                 // no_nota, lokasi, kode_barang and the price fields.
                 con.Execute(sql_detail, tb_Jual.detail, tr);
 
-            DateTime tn = DateTime.Now;
             foreach (var item in tb_Jual.detail)
             {
                 // A sale is an outflow: keluar is the sold quantity and masuk is 0, valued at the
@@ -200,8 +199,7 @@ namespace SoftwareApotek.Class
     // Prefix is 100 plus the last two digits of the current year, e.g. year digits 25 give 125,
     // and numbers look like 125-00042.
     int awal = 100;
-            int thn;
-      thn = int.Parse(DateTime.Now.Year.ToString().Substring(2, 2));
+            int thn = int.Parse(DateTime.Now.Year.ToString().Substring(2, 2));
             awal += thn;
     // Read inside the caller's transaction. Five-digit zero padding keeps the string MAX in step
     // with numeric order within one prefix.

@@ -59,9 +59,7 @@ namespace SoftwareApotek.Class
             {
                 using (MySqlConnection con = new MySqlConnection(VarGlobal.Constring))
                 {
-                    string txt= "";
-                    txt = con.ExecuteScalar<string>("select satuan from barang where kode_barang=@kode", new { kode = this.kode_barang });
-                    return txt;
+                    return con.ExecuteScalar<string>("select satuan from barang where kode_barang=@kode", new { kode = this.kode_barang });
                 }
             }
             set
@@ -75,9 +73,7 @@ namespace SoftwareApotek.Class
             {
                 using (MySqlConnection con = new MySqlConnection(VarGlobal.Constring))
                 {
-                    decimal txt = 0;
-                    txt = con.ExecuteScalar<decimal>("select harga_resep from barang where kode_barang=@kode", new { kode = this.kode_barang });
-                    return txt;
+                    return con.ExecuteScalar<decimal>("select harga_resep from barang where kode_barang=@kode", new { kode = this.kode_barang });
                 }
             }
             set
@@ -91,9 +87,7 @@ namespace SoftwareApotek.Class
             {
                 using (MySqlConnection con = new MySqlConnection(VarGlobal.Constring))
                 {
-                    decimal hp = 0;
-                    hp = con.ExecuteScalar<decimal>("select harga_beli_terakhir from barang where kode_barang=@kode", new { kode = this.kode_barang });
-                    return hp;
+                    return con.ExecuteScalar<decimal>("select harga_beli_terakhir from barang where kode_barang=@kode", new { kode = this.kode_barang });
                 }
             }
             set
@@ -108,9 +102,7 @@ namespace SoftwareApotek.Class
         {
             get 
             {
-                decimal sp = 0;
-                sp = this.harga_pokok * (decimal)this.jumlah;
-                return sp;
+                return this.harga_pokok * (decimal)this.jumlah;
             }
             set
             {
@@ -123,9 +115,7 @@ namespace SoftwareApotek.Class
         {
             get
             {
-                decimal lb = 0;
-                lb = this.subtotal - this.subtotal_pokok;
-                return lb;
+                return this.subtotal - this.subtotal_pokok;
             }
             set
             {
@@ -390,8 +380,7 @@ namespace SoftwareApotek.Class
            using (MySqlConnection con = new MySqlConnection(VarGlobal.Constring))
             {
                 int i = con.QueryFirstOrDefault<int>("select count(*) from tb_resep where no_resep=@no_resep and no_nota is NULL", new {no_resep=no_resep});
-                bool cek = i > 0;
-                return cek;
+                return i > 0;
             }
         }
 
@@ -438,16 +427,12 @@ namespace SoftwareApotek.Class
         /// </summary>
         public tb_resep CariResep(string kodeResep)
         {
-            DateTime tgl = DateTime.Now;
-            tgl = tgl.Date;
-            string tanggal = tgl.ToString("yyMMdd-");
+            string tanggal = DateTime.Now.Date.ToString("yyMMdd-");
             kodeResep = tanggal + kodeResep;
             string sql = "select * from tb_resep where no_resep=@no_resep ";
             using (MySqlConnection con = new MySqlConnection(VarGlobal.Constring))
             {
-                tb_resep tb_Resep = new tb_resep();
-                tb_Resep = con.QueryFirstOrDefault<tb_resep>(sql, new { no_resep = kodeResep });
-                return tb_Resep;
+                return con.QueryFirstOrDefault<tb_resep>(sql, new { no_resep = kodeResep });
             }
         }
         /// <summary>
@@ -455,15 +440,10 @@ namespace SoftwareApotek.Class
         /// </summary>
         public tb_resep CariResep2(string kodeResep)
         {
-            DateTime tgl = DateTime.Now;
-            tgl = tgl.Date;
-            string tanggal = tgl.ToString("yyMMdd-");
             string sql = "select * from tb_resep where no_resep=@no_resep ";
             using (MySqlConnection con = new MySqlConnection(VarGlobal.Constring))
             {
-                tb_resep tb_Resep = new tb_resep();
-                tb_Resep = con.QueryFirstOrDefault<tb_resep>(sql, new { no_resep = kodeResep });
-                return tb_Resep;
+                return con.QueryFirstOrDefault<tb_resep>(sql, new { no_resep = kodeResep });
             }
         }
     }

@@ -149,7 +149,7 @@ namespace SoftwareApotek.Class
         public void InsertStokGD(tb_kartu_stok _Kartu_Stoks, MySqlConnection con, MySqlTransaction tran = null)
         {
             string sql = "INSERT INTO tb_kartu_stok3 SET kode_inventory=@kode_barang,no_nota=@no_nota,tanggal=@tanggal,transaksi=@transaksi,harga_beli=@harga_beli,masuk=@masuk,keluar=@keluar";
-            int dt = con.Execute(sql, _Kartu_Stoks, tran);
+            con.Execute(sql, _Kartu_Stoks, tran);
            
             double stokb = con.ExecuteScalar<double>("select stok_gudang from barang where kode_inventory=@kode_barang FOR UPDATE",
                   new { kode_barang = _Kartu_Stoks.kode_barang }, tran);
@@ -173,7 +173,7 @@ namespace SoftwareApotek.Class
         {
             string sql = "INSERT INTO tb_kartu_stok3 SET kode_inventory=@kode_barang," +
                           "no_nota=@no_nota,tanggal=@tanggal,transaksi=@transaksi,harga_beli=@harga_beli,masuk=@masuk,keluar=@keluar";
-            int dt = con.Execute(sql, _Kartu_Stoks, tran);
+            con.Execute(sql, _Kartu_Stoks, tran);
 
             double stokb = con.ExecuteScalar<double>("select stok_gudang from barang where kode_inventory=@kode_barang FOR UPDATE",
                    new { kode_barang = _Kartu_Stoks.kode_barang }, tran);
@@ -189,7 +189,7 @@ namespace SoftwareApotek.Class
         {
             string sql = "INSERT INTO tb_kartu_stok2 SET kode_inventory=@kode_barang," +
                           "no_nota=@no_nota,tanggal=@tanggal,transaksi=@transaksi,harga_beli=@harga_beli,masuk=@masuk,keluar=@keluar";
-            int dt = con.Execute(sql, _Kartu_Stoks, tran);
+            con.Execute(sql, _Kartu_Stoks, tran);
 
             double stokb = con.ExecuteScalar<double>("select stok_rumah from barang where kode_inventory=@kode_barang FOR UPDATE",
                    new { kode_barang = _Kartu_Stoks.kode_barang }, tran);
@@ -207,9 +207,7 @@ namespace SoftwareApotek.Class
         public async Task<int> InsertStokSync(List<tb_kartu_stok> _Kartu_Stoks, MySqlConnection con, MySqlTransaction tran = null)
         {
             string sql = "INSERT INTO tb_kartu_stok SET kode_inventory=@kode_barang,"+"no_nota=@no_nota,tanggal=@tanggal,transaksi=@transaksi,harga_beli=@harga_beli,masuk=@masuk,keluar=@keluar";
-            int dt = await con.ExecuteAsync(sql, _Kartu_Stoks, tran);
-
-            return dt;
+            return await con.ExecuteAsync(sql, _Kartu_Stoks, tran);
         }
 
         /// <summary>
@@ -262,13 +260,11 @@ namespace SoftwareApotek.Class
 
             // No transaction is passed, so con must not have an open transaction. If no rows
             // match, SUM is NULL and reads as 0. Example: masuk 10 + 5 and keluar 4 gives 11.
-            double tot = con.ExecuteScalar<double>(sql,
+            return con.ExecuteScalar<double>(sql,
                 new {
                 awal=awal.ToString("yyyy-MM-dd"),
                 akhir=akhir.ToString("yyyy-MM-dd"),
                 kodeBarang=kodeBarang });
-
-            return tot;
         }
 
         /// <summary>
@@ -294,13 +290,11 @@ namespace SoftwareApotek.Class
                     "AND @akhir order by kode_stok";
             }
             // No matching rows gives an empty list, never null.
-            List<tb_kartu_stok> hasil = new List<tb_kartu_stok>();
-            hasil = con.Query<tb_kartu_stok>(sql, new {
+            return con.Query<tb_kartu_stok>(sql, new {
                 kode = kode,
                 awal=awal.ToString("yyyy-MM-dd"),
                 akhir=akhir.ToString("yyyy-MM-dd")
             }).ToList();
-            return hasil;
         }
     }
 

@@ -44,7 +44,7 @@ namespace SoftwareApotek.Class
             {
                 try
                 {
-                    int dt = con.Execute(sql, dataSupplier);
+                    con.Execute(sql, dataSupplier);
                     Pesan = "Data Supplier Berhasil Tersimpan";
                 }
                 catch (MySqlException ex)
@@ -66,8 +66,7 @@ namespace SoftwareApotek.Class
             using (MySqlConnection con=new MySqlConnection(VarGlobal.Constring))
             {
                 int hasil = await con.ExecuteScalarAsync<int>(sql, new { kode = kodeSupplier });
-                bool res = hasil == 0 ? false : true;
-                return res;
+                return hasil != 0;
             }
         }
 
@@ -92,8 +91,7 @@ namespace SoftwareApotek.Class
             string sql = "SELECT * FROM tb_supplier " + filter;
             using (MySqlConnection con=new MySqlConnection(VarGlobal.Constring))
             {
-                List<tb_supplier> hasil = con.Query<tb_supplier>(sql, new { cari = "%" + cari + "%" }).ToList();
-                return hasil;
+                return con.Query<tb_supplier>(sql, new { cari = "%" + cari + "%" }).ToList();
             }
         }
     }

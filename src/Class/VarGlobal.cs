@@ -14,10 +14,7 @@ namespace SoftwareApotek.Class
 
         public static DateTime Awal(DateTime tanggal)
         {
-            DateTime start = tanggal;
-            DateTime awal = new DateTime(start.Year, start.Month, 1);
-
-            return awal;
+            return new DateTime(tanggal.Year, tanggal.Month, 1);
         }
 
         /// <summary>
@@ -26,10 +23,8 @@ namespace SoftwareApotek.Class
         /// </summary>
         public static DateTime Akhir(DateTime tanggal)
         {
-            DateTime start = tanggal;
-            DateTime awal = new DateTime(start.Year, start.Month, 1);
-            DateTime akhir = awal.AddMonths(1).AddDays(-1);
-            return akhir;
+            DateTime awal = new DateTime(tanggal.Year, tanggal.Month, 1);
+            return awal.AddMonths(1).AddDays(-1);
         }
 
         /// <summary>
