@@ -28,7 +28,7 @@ namespace SoftwareApotek.Forms
         private void kodebrg_KeyDown(object sender, KeyEventArgs e)
         {
             BarangClass bc = new BarangClass();
-            BarangModel bm = new BarangModel();
+            BarangModel bm;
             if (e.KeyCode == Keys.F7)
             {
                 Barang.tampilBarangB tb = new Barang.tampilBarangB();

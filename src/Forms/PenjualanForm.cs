@@ -125,8 +125,7 @@ namespace SoftwareApotek.Forms
             {
                 // Enter looks the customer up by the typed code, then moves focus to item entry.
                 var k = new SoftwareApotek.Class.KonsumenClass();
-                var k2 = new SoftwareApotek.Class.tb_konsumen();
-                k2 = k.GetKonsumen(kodeKonsumenText.Text);
+                var k2 = k.GetKonsumen(kodeKonsumenText.Text);
                 namaKonsumenText.Text = k2.nama;
                 diskonDbl.DoubleValue = k2.diskon;
                 kodeBrgTxt.Focus();
@@ -165,16 +164,14 @@ namespace SoftwareApotek.Forms
                 tampilBarang.Dispose();
                 if (!string.IsNullOrEmpty(tampilBarang.kodeBarang))
                 {
-                    var barang = new SoftwareApotek.Class.BarangModel();
                     // In the F7 path the lookup runs on the thread pool. Execution comes back on
                     // the UI thread after the await, so the controls below can be set directly.
-                    barang = await Task.Run(() => barangClass.cariBarang(tampilBarang.kodeBarang));
+                    var barang = await Task.Run(() => barangClass.cariBarang(tampilBarang.kodeBarang));
                     kodeBrgTxt.Text = tampilBarang.kodeBarang;
                     namaBrgTxt.Text = barang.nama_barang + " " + barang.merk + " " + barang.aplikasi_barang;
                     hargaJualDec.DecimalValue = barang.harga_jual;
                     hargaBeliDec.DecimalValue = barang.harga_beli_akhir;
                     satuanLabel.Text = barang.satuan;
-                    double[] stoks = new double[] { barang.stok_toko, barang.stok_rumah, barang.stok_gudang };
                     // The stock grid is cleared first so it always shows exactly three location
                     // rows for the current item.
                     dglokasi2.Rows.Clear();
@@ -188,10 +185,9 @@ namespace SoftwareApotek.Forms
             }
             if (e.KeyCode == Keys.Enter)
             {
-                var barang = new SoftwareApotek.Class.BarangModel();
                 if (!String.IsNullOrEmpty(kodeBrgTxt.Text))
                 {
-                    barang = barangClass.cariBarang(kodeBrgTxt.Text);
+                    var barang = barangClass.cariBarang(kodeBrgTxt.Text);
                     // An unknown code clears the field and returns focus there, so no name is set
                     // and addBtn_Click will not add the line.
                     if (barang == null)
@@ -207,7 +203,6 @@ namespace SoftwareApotek.Forms
                         hargaJualDec.DecimalValue = barang.harga_jual;
                         hargaBeliDec.DecimalValue = barang.harga_beli_akhir;
                         satuanLabel.Text = barang.satuan;
-                        double[] stoks = new double[] { barang.stok_toko, barang.stok_rumah, barang.stok_gudang };
                         dglokasi2.Rows.Clear();
 
                         var stok = barangClass.GetStokAkhir(barang.kode_inventory);
@@ -238,8 +233,6 @@ namespace SoftwareApotek.Forms
             // The quantity is a double and is converted to decimal before multiplying. For
             // example, 12500 at 2.5 units gives 31250.
             var subt = hargaJualDec.DecimalValue * Convert.ToDecimal(jumlhDbl.DoubleValue);
-            var g = SoftwareApotek.Class.VarGlobal.Pembulatan(subt);
-            var q = subt - g;
             dgBeli[c_subtotal.Index, i].Value = subt;
             dgBeli[c_harga_pokok.Index, i].Value = hargaBeliDec.DecimalValue;
             dgBeli[c_subtotal_pokok.Index, i].Value = hargaBeliDec.DecimalValue * Convert.ToDecimal(jumlhDbl.DoubleValue);

@@ -118,8 +118,7 @@ namespace SoftwareApotek.Forms {
                 kons.Dispose();
             } else if (e.KeyCode == Keys.Enter) {
                 SoftwareApotek.Class.KonsumenClass konsumenClass = new SoftwareApotek.Class.KonsumenClass();
-                SoftwareApotek.Class.tb_konsumen tb_konsumen = new SoftwareApotek.Class.tb_konsumen();
-                tb_konsumen = konsumenClass.GetKonsumen(kodeKonsumenText.Text);
+                SoftwareApotek.Class.tb_konsumen tb_konsumen = konsumenClass.GetKonsumen(kodeKonsumenText.Text);
                 namaKonsumenText.Text = tb_konsumen.nama;
                 diskonDbl.DoubleValue = tb_konsumen.diskon;
                 kodeBrgTxt.Focus();
@@ -157,11 +156,9 @@ namespace SoftwareApotek.Forms {
                 tampilBarangJ.Dispose();
 
                 if (!string.IsNullOrEmpty(tampilBarangJ.kodeBarang)) {
-                    SoftwareApotek.Class.BarangModel barang = new SoftwareApotek.Class.BarangModel();
-
                     // The lookup runs off the UI thread. The await resumes on the UI thread, so
                     // the control updates below run there.
-                    barang = await Task.Run(() => barangClass.cariBarang(tampilBarangJ.kodeBarang));
+                    SoftwareApotek.Class.BarangModel barang = await Task.Run(() => barangClass.cariBarang(tampilBarangJ.kodeBarang));
 
                     this.kodeBrgTxt.Text = tampilBarangJ.kodeBarang;
                     this.namaBrgTxt.Text = barang.nama_barang + " " + barang.merk + " " + barang.aplikasi_barang;
@@ -173,7 +170,6 @@ namespace SoftwareApotek.Forms {
                     this.hargaJualMUdec.DecimalValue = barang.harga_jual;
                     this.hargaBeliDec.DecimalValue = barang.harga_beli_akhir;
                     satuanLabel.Text = barang.satuan;
-                    double[] stoks = { barang.stok_toko, barang.stok_rumah, barang.stok_gudang };
                     // Cleared first so the grid shows exactly the three location rows for this
                     // item.
                     this.dglokasi2.Rows.Clear();
@@ -187,11 +183,10 @@ namespace SoftwareApotek.Forms {
             }
 
             if (e.KeyCode == Keys.Enter) {
-                SoftwareApotek.Class.BarangModel barang = new SoftwareApotek.Class.BarangModel();
                 if (kodeBrgTxt.Text != "") {
 
 
-                    barang = barangClass.cariBarang(this.kodeBrgTxt.Text);
+                    SoftwareApotek.Class.BarangModel barang = barangClass.cariBarang(this.kodeBrgTxt.Text);
                     // An unknown code empties the field and stops here, so no stale name remains
                     // to pass the add check.
                     if (barang == null) {
@@ -206,7 +201,6 @@ namespace SoftwareApotek.Forms {
                     this.hargaBeliDec.DecimalValue = barang.harga_beli_akhir;
                     satuanLabel.Text = barang.satuan;
 
-                    double[] stoks = { barang.stok_toko, barang.stok_rumah, barang.stok_gudang };
                     this.dglokasi2.Rows.Clear();
                     SoftwareApotek.Class.StokAkhir stok = barangClass.GetStokAkhir(barang.kode_inventory);
                     this.dglokasi2.Rows.Add("Stok Toko", stok.stok_toko.ToString());
@@ -231,13 +225,11 @@ namespace SoftwareApotek.Forms {
             // The quantity is a double and is cast to decimal before multiplying, so price 2,500
             // with quantity 1.5 gives 3,750.
             decimal subtotal = hargaJualDec.DecimalValue * (decimal)jumlhDbl.DoubleValue;
-            decimal pembul = SoftwareApotek.Class.VarGlobal.Pembulatan(subtotal);
-            decimal sisa = subtotal - pembul;
             dgBeli[c_subtotal.Index, row].Value = subtotal;
             dgBeli[c_harga_pokok.Index, row].Value = hargaBeliDec.DecimalValue;
             dgBeli[c_subtotal_pokok.Index, row].Value = hargaBeliDec.DecimalValue * (decimal)jumlhDbl.DoubleValue;
-            // The MU subtotal uses the MU price field, which can differ from the base price used
-            // two lines above.
+            // The MU subtotal uses the MU price field, which can differ from the base price of the
+            // subtotal above.
             dgBeli[c_subtotalmu.Index, row].Value = hargaJualMUdec.DecimalValue * (decimal)jumlhDbl.DoubleValue;
             // Each new line starts on the "Toko" location. Only a double-click in the location
             // grid changes it.

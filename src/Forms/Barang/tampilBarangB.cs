@@ -62,8 +62,7 @@ namespace SoftwareApotek.Forms.Barang
                 // while it runs.
                 DataTable data = await Task.Run(() =>
                 {
-                    var task = barang.GetAnalisaStok(nama);
-                    return task.Result;
+                    return barang.GetAnalisaStok(nama).Result;
                 });
 
                 // A result for text that has changed since is dropped; the newer search shows its own.
@@ -90,8 +89,6 @@ namespace SoftwareApotek.Forms.Barang
 
         private void dgBarang_KeyDown(object sender, KeyEventArgs e)
         {
-            int num = dgBarang.CurrentCell?.ColumnIndex ?? -1;
-
             if (e.KeyCode == Keys.Return)
             {
                 e.Handled = true;
@@ -149,11 +146,9 @@ namespace SoftwareApotek.Forms.Barang
         {
             BarangClass barang = new BarangClass();
 
-            DataTable dataTable = new DataTable();
-            dataTable = await Task.Run(() =>
+            DataTable dataTable = await Task.Run(() =>
             {
-                var task = barang.GetDataTableAsync(0, 0);
-                return task.Result;
+                return barang.GetDataTableAsync(0, 0).Result;
             });
 
             dgBarang.DataSource = dataTable;

@@ -77,7 +77,6 @@ namespace SoftwareApotek.Forms.Barang
             // Enter picks the current row, just as a double-click on the code column does.
             if (e.KeyCode == Keys.Return)
             {
-                var x = dgBarang.CurrentCell?.ColumnIndex;
                 e.Handled = true;
                 // With no current row there is nothing to pick, so the form goes as a cancel.
                 if (dgBarang.CurrentCell != null) DialogResult = DialogResult.OK;
@@ -138,9 +137,7 @@ namespace SoftwareApotek.Forms.Barang
         private async void sto0Btn_Click(object sender, EventArgs e)
         {
             var barang = new BarangClass();
-            DataTable data = new DataTable();
-
-            data = await Task.Run(() => barang.GetDataTableAsync(0, 0).Result);
+            DataTable data = await Task.Run(() => barang.GetDataTableAsync(0, 0).Result);
 
 
             dgBarang.DataSource = data;

@@ -123,8 +123,7 @@ WHERE  tb_beli.kode_supplier = tb_supplier.kode_supplier " + ST1;
 
             // Every RDLC used here must declare a "tanggal" parameter, and it must be set after
             // ReportPath because the parameters belong to the loaded definition.
-            ReportParameter[] rp;
-            rp = new ReportParameter[]{
+            ReportParameter[] rp = new ReportParameter[]{
             new ReportParameter("tanggal", awalDt.Value.Date.ToString("dd-MM-yyyy") + " s/d " + akhirDt.Value.Date.ToString("dd-MM-yyyy"))
             };
             this.reportViewer1.LocalReport.SetParameters(rp);
@@ -202,8 +201,7 @@ WHERE        tb_beli.kode_supplier = tb_supplier.kode_supplier ";
             this.reportViewer1.LocalReport.DataSources.Clear();
             this.reportViewer1.LocalReport.DataSources.Add(source);
 
-            ReportParameter[] rp;
-            rp = new ReportParameter[]{
+            ReportParameter[] rp = new ReportParameter[]{
             new ReportParameter("tanggal", this.awalDt.Value.Date.ToString("dd-MM-yyyy") + " s/d " + this.akhirDt.Value.Date.ToString("dd-MM-yyyy"))
             };
             this.reportViewer1.LocalReport.SetParameters(rp);
@@ -253,8 +251,7 @@ WHERE        tb_beli.kode_supplier = tb_supplier.kode_supplier ";
             this.reportViewer1.LocalReport.DataSources.Clear();
             this.reportViewer1.LocalReport.DataSources.Add(source);
 
-            ReportParameter[] rp;
-            rp = new ReportParameter[]{
+            ReportParameter[] rp = new ReportParameter[]{
             new ReportParameter("tanggal", this.awalDt.Value.Date.ToString("dd-MM-yyyy") + " s/d " + this.akhirDt.Value.Date.ToString("dd-MM-yyyy"))
             };
             this.reportViewer1.LocalReport.SetParameters(rp);
@@ -300,8 +297,7 @@ WHERE        barang.kode_barang = tb_beli_detail.kode_barang AND tb_beli_detail.
                 this.reportViewer1.LocalReport.DataSources.Clear();
                 this.reportViewer1.LocalReport.DataSources.Add(source);
 
-                ReportParameter[] rp;
-                rp = new ReportParameter[]{
+                ReportParameter[] rp = new ReportParameter[]{
             new ReportParameter("tanggal", this.awalDt.Value.Date.ToString("dd-MM-yyyy") + " s/d " + this.akhirDt.Value.Date.ToString("dd-MM-yyyy"))
                 };
                 this.reportViewer1.LocalReport.SetParameters(rp);

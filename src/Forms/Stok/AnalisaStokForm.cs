@@ -42,7 +42,6 @@ namespace SoftwareApotek.Forms.Stok
         private int jml = 0;
         private string kodejalan = "";
         private decimal harga_jual = 0;
-        private int total_rows = 0;
 
         #endregion
 
@@ -88,11 +87,9 @@ namespace SoftwareApotek.Forms.Stok
         private async Task GetDataStokSupplier(string supplier)
         {
             BarangClass barang = new BarangClass();
-            DataTable kartuStokBarang = new DataTable();
-            kartuStokBarang = await Task.Run(() =>
+            DataTable kartuStokBarang = await Task.Run(() =>
             {
-                var results = barang.GetBarangAnalisaStok("", supplier);
-                return results;
+                return barang.GetBarangAnalisaStok("", supplier);
             });
             dgBarang.DataSource = kartuStokBarang;
         }
@@ -103,11 +100,9 @@ namespace SoftwareApotek.Forms.Stok
         private async Task GetAnalisa(string nama = "", string kategori = "", decimal harga = 0)
         {
             BarangClass barang = new BarangClass();
-            DataTable kartuStokBarang = new DataTable();
-            kartuStokBarang = await Task.Run(() =>
+            DataTable kartuStokBarang = await Task.Run(() =>
             {
-                DataTable results = barang.GetBarangAnalisaStok(nama, "");
-                return results;
+                return barang.GetBarangAnalisaStok(nama, "");
             });
             dgBarang.DataSource = kartuStokBarang;
         }
@@ -115,21 +110,17 @@ namespace SoftwareApotek.Forms.Stok
         private List<ModelRekapBarang> GetAnalisaRekap()
         {
             BarangClass barang = new BarangClass();
-            var results = barang.GetBarangRekapClass();
-
-            return results;
+            return barang.GetBarangRekapClass();
         }
 
         private async Task GetStok0(string nama = "", string kategori = "", decimal harga = 0)
         {
             BarangClass barang = new BarangClass();
-            DataTable kartuStokBarang = new DataTable();
-            kartuStokBarang = await Task.Run(() =>
+            DataTable kartuStokBarang = await Task.Run(() =>
             {
-                var results = barang.GetStok0();
                 // Result is read inside Task.Run, so the wait blocks a pool thread instead of the
                 // UI thread.
-                return results.Result;
+                return barang.GetStok0().Result;
             });
             dgBarang.DataSource = kartuStokBarang;
             AnalisaRekap rptHargaBarang = new AnalisaRekap();
@@ -142,12 +133,10 @@ namespace SoftwareApotek.Forms.Stok
         private async Task GetExpired6()
         {
             BarangClass barang = new BarangClass();
-            DataTable kartuStokBarang = new DataTable();
-            kartuStokBarang = await Task.Run(() =>
+            DataTable kartuStokBarang = await Task.Run(() =>
             {
                 // The cutoff is six months from now.
-                var results = barang.GetExpired6(DateTime.Now.AddMonths(6));
-                return results.Result;
+                return barang.GetExpired6(DateTime.Now.AddMonths(6)).Result;
             });
             dgBarang.DataSource = kartuStokBarang;
             AnalisaRekap rptHargaBarang = new AnalisaRekap();
@@ -159,13 +148,11 @@ namespace SoftwareApotek.Forms.Stok
         private async Task GetAsset(bool stok0 = false)
         {
             BarangClass barang = new BarangClass();
-            DataTable kartuStokBarang = new DataTable();
-            kartuStokBarang = await Task.Run(() =>
+            DataTable kartuStokBarang = await Task.Run(() =>
             {
                 // stok0 comes from the caller: false from the asset button, true from
                 // sfButton1_Click.
-                var results = barang.GetAsset(stok0);
-                return results.Result;
+                return barang.GetAsset(stok0).Result;
             });
             dgBarang.DataSource = kartuStokBarang;
             AnalisaRekap rptHargaBarang = new AnalisaRekap();
@@ -193,8 +180,7 @@ namespace SoftwareApotek.Forms.Stok
         private void Supplier()
         {
             SupplierClass supplier = new SupplierClass();
-            List<tb_supplier> data = new List<tb_supplier>();
-            data = supplier.GetSuppliers("");
+            List<tb_supplier> data = supplier.GetSuppliers("");
             // "Semua" must stay the first entry; the filter handler passes it on as an empty
             // supplier, meaning no filter.
             supplierCombo.Items.Add("Semua");
@@ -435,10 +421,7 @@ namespace SoftwareApotek.Forms.Stok
                 }
             }
 
-            int x = 2;
-         
-            values = worksheet.Cell(string.Format("A{0}", 3)).GetValue<string>();
-            x = 3;
+            int x = 3;
             while (x < totalRows)
             {
                 // Reset per row so a blank stock or price cell does not reuse the previous row's entry.
@@ -815,7 +798,6 @@ namespace SoftwareApotek.Forms.Stok
         {
             using (var wb = new XLWorkbook())
             {
-                BarangClass rekap = new BarangClass();
                 Log.Information("sebelum rekap");
                 List<ModelRekapBarang> results = GetAnalisaRekap();
                 Log.Information("setelah rekap");
@@ -899,11 +881,10 @@ namespace SoftwareApotek.Forms.Stok
             using (MySqlConnection koneksi = new MySqlConnection(VarGlobal.Constring))
             {
                 // SUM returns NULL for an item with no sales rows; Dapper maps that to 0.
-                var results = koneksi.ExecuteScalar<int>(@"SELECT SUM(tjb.jumlah)
+                return koneksi.ExecuteScalar<int>(@"SELECT SUM(tjb.jumlah)
            FROM tb_jual_detail tjb
            WHERE tjb.kode_inventory = @kode;
                 ", new { kode = kode });
-                return results;
             }
         }
 
