@@ -80,14 +80,14 @@ ON DUPLICATE KEY UPDATE username=@username,divisi=@divisi,nama=@nama,alamat=@ala
             }
         }
 
-        public void Hapus(string integerValue)
+        public void Hapus(string noKaryawan)
         {
             string sql = "update tb_operator SET hapus='Y' WHERE no_karyawan=@no";
             using (var con = new MySqlConnection(VarGlobal.Constring))
             {
                 try
                 {
-                    con.Execute(sql, new { no = integerValue });
+                    con.Execute(sql, new { no = noKaryawan });
                     Pesan = "Data Karyawan Berhasil Di Hapus";
                 }
                 catch (MySqlException ex)
@@ -97,9 +97,9 @@ ON DUPLICATE KEY UPDATE username=@username,divisi=@divisi,nama=@nama,alamat=@ala
             }
         }
 
-        public void ResetPassword(string integerValue)
+        public void ResetPassword(string noKaryawan)
         {
-            UpdatePassword(integerValue, "12345");
+            UpdatePassword(noKaryawan, "12345");
         }
 
     }

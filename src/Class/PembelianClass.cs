@@ -186,11 +186,11 @@ namespace SoftwareApotek.Class
             }
         }
 
-        public void HapusPembelian(string text)
+        public void HapusPembelian(string noFaktur)
         {
             try
             {
-                Update(text);
+                Update(noFaktur);
                 Pesan = "Berhasil Di Hapus";
 
             }

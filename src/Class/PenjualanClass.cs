@@ -218,8 +218,8 @@ namespace SoftwareApotek.Class
                 {
                     // Everything after the dash is the sequence: "125-00042" gives 42, and the
                     // next is 43.
-                    int detik = grab.IndexOf("-");
-                    int banyak = grab.Length - detik - 1;
+                    int posisiStrip = grab.IndexOf("-");
+                    int banyak = grab.Length - posisiStrip - 1;
                     int tambah = int.Parse(grab.Substring(grab.Length - banyak, banyak)) + 1;
                     string nota1 = "";
                     // Pads to five digits, so 43 becomes "00043". From 10000 on, the number

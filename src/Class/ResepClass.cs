@@ -285,10 +285,10 @@ namespace SoftwareApotek.Class
                         // ending in -R007 gives 8.
                         int tambah = int.Parse(ketemu.Substring(ketemu.Length - 3, 3)) + 1;
                         // Pads to three digits, so 8 becomes "008".
-                        string ini = "00" + tambah.ToString();
-                        ini = ini.Substring(ini.Length - 3, 3);
-                        ini = "-R" + ini;
-                        hasil = tanggal + ini;
+                        string urut = "00" + tambah.ToString();
+                        urut = urut.Substring(urut.Length - 3, 3);
+                        urut = "-R" + urut;
+                        hasil = tanggal + urut;
 
                     }
                     else

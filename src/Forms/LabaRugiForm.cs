@@ -250,7 +250,7 @@ namespace SoftwareApotek.Forms
         public decimal GetJualBersih(int periode)
         {
             var start = new DateTime(periode, 1, 1);
-            var emd = new DateTime(periode, 12, 31);
+            var end = new DateTime(periode, 12, 31);
             decimal hasil = 0;
             using (IDbConnection conn = new MySqlConnection(VarGlobal.Constring))
             {
@@ -258,7 +258,7 @@ namespace SoftwareApotek.Forms
                     where tgl_nota Between @awal and @akhir";
                 // The bounds run from 00:00 on the first day to 23:59:59 on the last. When the year
                 // has no sales, Dapper maps the NULL sum to 0.
-                hasil = conn.ExecuteScalar<decimal>(query, new { awal = start.ToString("yyyy-MM-dd 00:00"), akhir = emd.ToString("yyyy-MM-dd 23:59:59") });
+                hasil = conn.ExecuteScalar<decimal>(query, new { awal = start.ToString("yyyy-MM-dd 00:00"), akhir = end.ToString("yyyy-MM-dd 23:59:59") });
             }
             return hasil;
         }
@@ -292,15 +292,14 @@ namespace SoftwareApotek.Forms
                 string query = @"select sum(grand_total) from tb_beli 
                     where tgl_faktur Between @awal and @akhir";
                 var start = new DateTime(periode, 1, 1);
-                var emd = new DateTime(periode, 12, 31);
-                hasil = conn.ExecuteScalar<decimal>(query, new { awal = start.ToString("yyyy-MM-dd 00:00"), akhir = emd.ToString("yyyy-MM-dd 23:59") });
+                var end = new DateTime(periode, 12, 31);
+                hasil = conn.ExecuteScalar<decimal>(query, new { awal = start.ToString("yyyy-MM-dd 00:00"), akhir = end.ToString("yyyy-MM-dd 23:59") });
             }
             return hasil;
         }
         /// <summary>
         /// Values closing stock at harga_beli_akhir across the shop, warehouse and house quantities
-        /// of active items only. Because addition is order-free, the variable names need not match
-        /// the query order.
+        /// of active items only.
         /// </summary>
         public decimal GetPersediaanAkhir(int periode)
         {
@@ -313,9 +312,9 @@ namespace SoftwareApotek.Forms
                 from barang where is_aktif='Y'";
                 string query3 = @"select sum(harga_beli_akhir*stok_rumah) 
                 from barang where is_aktif='Y'";
-                var hasil2 = conn.ExecuteScalar<decimal>(query);
+                var hasil1 = conn.ExecuteScalar<decimal>(query);
                 var hasil3 = conn.ExecuteScalar<decimal>(query3);
-                var hasil1 = conn.ExecuteScalar<decimal>(query2);
+                var hasil2 = conn.ExecuteScalar<decimal>(query2);
                 hasil = hasil1 + hasil2 + hasil3;
             }
             return hasil;

@@ -134,10 +134,10 @@ namespace SoftwareApotek.Forms
             using (MySqlConnection cn = new MySqlConnection(VarGlobal.Constring))
             {
                 cn.Open();
-                MySqlTransaction scope = cn.BeginTransaction();
+                MySqlTransaction tr = cn.BeginTransaction();
                 // The number is generated on the same connection and transaction as the insert in
                 // simpan, so both run in one transaction.
-                this.noMutasitxt.Text = m.noMutasi(this.dateTimePicker1.Value, cn, scope);
+                this.noMutasitxt.Text = m.noMutasi(this.dateTimePicker1.Value, cn, tr);
                 tbm.no_mutasi = this.noMutasitxt.Text;
                 tbm.tgl_mutasi =this.dateTimePicker1.Value;
                 tbm.kode_operator = VarGlobal.NomorOperator;
@@ -149,10 +149,10 @@ namespace SoftwareApotek.Forms
 
                 try
                 {
-                    m.simpan(tbm, cn, scope);
+                    m.simpan(tbm, cn, tr);
                     Serilog.Log.Information("Mutasi Tersimpan");
                     // Commit is inside the try, so a failed commit is also logged and rolled back.
-                    scope.Commit();
+                    tr.Commit();
                     cn.Close();
                     // This clears the item fields but keeps the source, destination and stock, and
                     // puts focus back on the date.
@@ -162,7 +162,7 @@ namespace SoftwareApotek.Forms
                 catch (Exception ex)
                 {
                     Serilog.Log.Error(ex.Message);
-                    scope.Rollback();
+                    tr.Rollback();
                     MessageBox.Show("Mutasi Tidak Tersimpan " + ex.Message, "Tidak Tersimpan");
                     cn.Close();
                 }

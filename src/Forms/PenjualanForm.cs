@@ -469,8 +469,8 @@ namespace SoftwareApotek.Forms
             if (dgBeli.CurrentCell != null)
             {
                 var i = dgBeli.CurrentCell.RowIndex;
-                var kd_ = dgBeli[c_kodebrg.Index, i].Value.ToString();
-                var s = barangClass.GetStokAkhir(kd_);
+                var kodeBarang = dgBeli[c_kodebrg.Index, i].Value.ToString();
+                var s = barangClass.GetStokAkhir(kodeBarang);
                 dglokasi.Rows.Clear();
                 dglokasi.Rows.Add(new string[] { "Stok Toko", s.stok_toko.ToString() });
                 dglokasi.Rows.Add(new string[] { "Stok Rumah", s.stok_rumah.ToString() });

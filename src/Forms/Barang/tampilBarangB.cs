@@ -42,10 +42,10 @@ namespace SoftwareApotek.Forms.Barang
         {
             if (dgBarang.CurrentCell != null)
             {
-                // Column 0 is bound to kode_inventory, so this tracks the code of whichever row is
-                // current. Enter and double-click only close the form and rely on this value
+                // The code column is bound to kode_inventory, so this tracks the code of whichever
+                // row is current. Enter and double-click only close the form and rely on this value
                 // already being set.
-                kodeBarang = dgBarang[0, e.RowIndex].Value?.ToString() ?? "";
+                kodeBarang = dgBarang[kodeinventoryDataGridViewTextBoxColumn.Index, e.RowIndex].Value?.ToString() ?? "";
             }
         }
 
@@ -106,7 +106,7 @@ namespace SoftwareApotek.Forms.Barang
         {
             if (keyData == Keys.Return && dgBarang.Focused && dgBarang.CurrentRow != null)
             {
-                kodeBarang = dgBarang[0, dgBarang.CurrentRow.Index].Value?.ToString() ?? "";
+                kodeBarang = dgBarang[kodeinventoryDataGridViewTextBoxColumn.Index, dgBarang.CurrentRow.Index].Value?.ToString() ?? "";
                 DialogResult = DialogResult.OK;
                 this.Dispose();
                 return true;

@@ -30,8 +30,8 @@ namespace SoftwareApotek.Forms.Barang
             this.Style.TitleBar.TextVerticalAlignment = System.Windows.Forms.VisualStyles.VerticalAlignment.Center;
         }
         /// <summary>
-        /// Code of the last entered row, read from column 0 (kode_inventory). It keeps its value
-        /// after the grid closes the form.
+        /// Code of the last entered row, read from its code column (kode_inventory). It keeps its
+        /// value after the grid closes the form.
         /// </summary>
         public string kodeBarang { get; set; }
         private void dgBarang_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
@@ -40,7 +40,7 @@ namespace SoftwareApotek.Forms.Barang
         private void dgBarang_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
             if (dgBarang.CurrentCell != null)
-                kodeBarang = dgBarang[0, e.RowIndex].Value?.ToString() ?? "";
+                kodeBarang = dgBarang[kodeinventoryDataGridViewTextBoxColumn.Index, e.RowIndex].Value?.ToString() ?? "";
         }
         private async void tampilBarang_Load(object sender, EventArgs e)
         {
@@ -92,7 +92,7 @@ namespace SoftwareApotek.Forms.Barang
         {
             if (keyData == Keys.Return && dgBarang.Focused && dgBarang.CurrentRow != null)
             {
-                kodeBarang = dgBarang[0, dgBarang.CurrentRow.Index].Value?.ToString() ?? "";
+                kodeBarang = dgBarang[kodeinventoryDataGridViewTextBoxColumn.Index, dgBarang.CurrentRow.Index].Value?.ToString() ?? "";
                 DialogResult = DialogResult.OK;
                 this.Dispose();
                 return true;

@@ -79,22 +79,22 @@ namespace SoftwareApotek.Forms.Pembelian
 
             using (MySqlConnection cn = new MySqlConnection(VarGlobal.Constring))
             {
-                string ST1 = "";
+                string filter = "";
                 if (!string.IsNullOrEmpty(kdsup))
                 {
                     // The dates go into the SQL as 'yyyy-MM-dd' literals. BETWEEN includes both
                     // ends, and if the start date is after the end date no rows come back.
-                    ST1 = "AND tb_beli.kode_supplier=@kdsup AND tgl_faktur BETWEEN '" + t1.ToString("yyyy-MM-dd") + "' and '" + t2.ToString("yyyy-MM-dd") + "'";
+                    filter = "AND tb_beli.kode_supplier=@kdsup AND tgl_faktur BETWEEN '" + t1.ToString("yyyy-MM-dd") + "' and '" + t2.ToString("yyyy-MM-dd") + "'";
                 }
                 else
                 {
                     // The leading space keeps the fragment apart from the base WHERE clause. The
                     // supplier branch relies on the trailing space of that clause instead.
-                    ST1 = " AND tgl_faktur BETWEEN '" + t1.ToString("yyyy-MM-dd") + "' and '" + t2.ToString("yyyy-MM-dd") + "'";
+                    filter = " AND tgl_faktur BETWEEN '" + t1.ToString("yyyy-MM-dd") + "' and '" + t2.ToString("yyyy-MM-dd") + "'";
                 }
                 string SQL = @"SELECT        tb_beli.no_faktur, tb_supplier.nama, tb_beli.tgl_faktur, tb_beli.jatuh_tempo, tb_beli.grand_total, tb_beli.jumlah_dibayar, tb_beli.jumlah_sisa, tb_beli.status_lunas
 FROM        tb_beli, tb_supplier
-WHERE  tb_beli.kode_supplier = tb_supplier.kode_supplier " + ST1;
+WHERE  tb_beli.kode_supplier = tb_supplier.kode_supplier " + filter;
                 MySqlCommand cmd = new MySqlCommand()
                 {
                     Connection = cn,
@@ -164,7 +164,7 @@ WHERE  tb_beli.kode_supplier = tb_supplier.kode_supplier " + ST1;
 
         private void sfButton3_Click(object sender, EventArgs e)
         {
-            string SST = @"SELECT        tb_supplier.nama, SUM(tb_beli.grand_total) AS total, SUM(tb_beli.jumlah_dibayar) AS jumlahbayar, SUM(tb_beli.jumlah_sisa) AS jumlahsisa
+            string SQL = @"SELECT        tb_supplier.nama, SUM(tb_beli.grand_total) AS total, SUM(tb_beli.jumlah_dibayar) AS jumlahbayar, SUM(tb_beli.jumlah_sisa) AS jumlahsisa
 FROM            tb_beli, tb_supplier
 WHERE        tb_beli.kode_supplier = tb_supplier.kode_supplier ";
             DataSetRpt MyDS = new DataSetRpt();
@@ -174,21 +174,21 @@ WHERE        tb_beli.kode_supplier = tb_supplier.kode_supplier ";
             DataTable dt = new DataTable();
             using (MySqlConnection cn = new MySqlConnection(VarGlobal.Constring))
             {
-                string ST1 = "";
+                string filter = "";
                 var t1 = this.awalDt.Value;
                 var t2 = this.akhirDt.Value;
                 if (!string.IsNullOrEmpty(kdsup))
                 {
-                    ST1 = "AND tb_beli.kode_supplier=@kdsup AND tgl_faktur BETWEEN '" + t1.ToString("yyyy-MM-dd") + "' and '" + t2.ToString("yyyy-MM-dd") + "'";
+                    filter = "AND tb_beli.kode_supplier=@kdsup AND tgl_faktur BETWEEN '" + t1.ToString("yyyy-MM-dd") + "' and '" + t2.ToString("yyyy-MM-dd") + "'";
                 }
                 else
                 {
-                    ST1 = " AND tgl_faktur BETWEEN '" + t1.ToString("yyyy-MM-dd") + "' and '" + t2.ToString("yyyy-MM-dd") + "'";
+                    filter = " AND tgl_faktur BETWEEN '" + t1.ToString("yyyy-MM-dd") + "' and '" + t2.ToString("yyyy-MM-dd") + "'";
                 }
                 // Rows are grouped by supplier name, so suppliers with the same name are summed
                 // into one line.
-                SST = SST + ST1 + " GROUP BY tb_supplier.nama";
-                MySqlCommand cmd = new MySqlCommand() { Connection = cn, CommandText = SST };
+                SQL = SQL + filter + " GROUP BY tb_supplier.nama";
+                MySqlCommand cmd = new MySqlCommand() { Connection = cn, CommandText = SQL };
                 cmd.Parameters.AddWithValue("@kdsup", kdsup);
                 MySqlDataAdapter da = new MySqlDataAdapter(cmd);
                 da.Fill(dt);
@@ -219,21 +219,21 @@ WHERE        tb_beli.kode_supplier = tb_supplier.kode_supplier ";
             var dt = new DataTable();
             using (MySqlConnection cn = new MySqlConnection(VarGlobal.Constring))
             {
-                string ST1 = "";
+                string filter = "";
                 var t1 = this.awalDt.Value;
                 var t2 = this.akhirDt.Value;
                 if (!string.IsNullOrEmpty(kdsup))
                 {
-                    ST1 = "AND tb_beli.kode_supplier=@kdsup AND tgl_faktur BETWEEN '" + t1.ToString("yyyy-MM-dd") + "' and '" + t2.ToString("yyyy-MM-dd") + "'";
+                    filter = "AND tb_beli.kode_supplier=@kdsup AND tgl_faktur BETWEEN '" + t1.ToString("yyyy-MM-dd") + "' and '" + t2.ToString("yyyy-MM-dd") + "'";
                 }
                 else
                 {
-                    ST1 = " AND tgl_faktur BETWEEN '" + t1.ToString("yyyy-MM-dd") + "' and '" + t2.ToString("yyyy-MM-dd") + "'";
+                    filter = " AND tgl_faktur BETWEEN '" + t1.ToString("yyyy-MM-dd") + "' and '" + t2.ToString("yyyy-MM-dd") + "'";
                 }
                 // Only invoices with a remaining balance above zero are listed. It reuses the
                 // invoice report layout and the tb_beli table.
                 string SQL = @"SELECT        tb_beli.no_faktur, tb_supplier.nama, tb_beli.tgl_faktur, tb_beli.jatuh_tempo, tb_beli.grand_total, tb_beli.jumlah_dibayar, tb_beli.jumlah_sisa, tb_beli.status_lunas FROM        tb_beli, tb_supplier
- WHERE  tb_beli.kode_supplier = tb_supplier.kode_supplier and jumlah_sisa > 0 " + ST1;
+ WHERE  tb_beli.kode_supplier = tb_supplier.kode_supplier and jumlah_sisa > 0 " + filter;
                 MySqlCommand cmd = new MySqlCommand()
                 {
                     Connection = cn,

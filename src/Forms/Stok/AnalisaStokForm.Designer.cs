@@ -25,7 +25,7 @@ namespace SoftwareApotek.Forms.Stok
             this.autoLabel1 = new Syncfusion.Windows.Forms.Tools.AutoLabel();
             this.cariBrgTxt = new Syncfusion.Windows.Forms.Tools.TextBoxExt();
             this.dgBarang = new System.Windows.Forms.DataGridView();
-            this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ckode_inventory = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.namabarangDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -149,7 +149,7 @@ namespace SoftwareApotek.Forms.Stok
             this.dgBarang.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
             this.dgBarang.ColumnHeadersHeight = 40;
             this.dgBarang.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.dataGridViewTextBoxColumn1,
+            this.ckode_inventory,
             this.namabarangDataGridViewTextBoxColumn,
             this.dataGridViewTextBoxColumn2,
             this.dataGridViewTextBoxColumn3,
@@ -181,11 +181,11 @@ namespace SoftwareApotek.Forms.Stok
             this.dgBarang.CellValueNeeded += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.dgBarang_CellValueNeeded);
             this.dgBarang.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgBarang_KeyDown);
             // 
-            // dataGridViewTextBoxColumn1
+            // ckode_inventory
             // 
-            this.dataGridViewTextBoxColumn1.DataPropertyName = "kode_inventory";
-            this.dataGridViewTextBoxColumn1.HeaderText = "Kode Inventory";
-            this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
+            this.ckode_inventory.DataPropertyName = "kode_inventory";
+            this.ckode_inventory.HeaderText = "Kode Inventory";
+            this.ckode_inventory.Name = "ckode_inventory";
             // 
             // namabarangDataGridViewTextBoxColumn
             // 
@@ -720,7 +720,7 @@ namespace SoftwareApotek.Forms.Stok
         private DataSetGrid dataSetGrid;
         private Syncfusion.Windows.Forms.Tools.TextBoxExt loadkode;
         private Syncfusion.WinForms.Controls.SfButton manualBtn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ckode_inventory;
         private System.Windows.Forms.DataGridViewTextBoxColumn namabarangDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;

@@ -34,7 +34,7 @@ namespace SoftwareApotek.Forms.Stok
         /// totalRows - 1.
         /// </summary>
         private int totalRows = 0;
-        public int totalexskpor = 0;
+        public int totalEkspor = 0;
         /// <summary>
         /// Import percentage; the completion handler treats 100 or more as success.
         /// </summary>
@@ -87,11 +87,11 @@ namespace SoftwareApotek.Forms.Stok
         private async Task GetDataStokSupplier(string supplier)
         {
             BarangClass barang = new BarangClass();
-            DataTable kartuStokBarang = await Task.Run(() =>
+            DataTable dataBarang = await Task.Run(() =>
             {
                 return barang.GetBarangAnalisaStok("", supplier);
             });
-            dgBarang.DataSource = kartuStokBarang;
+            dgBarang.DataSource = dataBarang;
         }
 
         /// <summary>
@@ -100,11 +100,11 @@ namespace SoftwareApotek.Forms.Stok
         private async Task GetAnalisa(string nama = "", string kategori = "", decimal harga = 0)
         {
             BarangClass barang = new BarangClass();
-            DataTable kartuStokBarang = await Task.Run(() =>
+            DataTable dataBarang = await Task.Run(() =>
             {
                 return barang.GetBarangAnalisaStok(nama, "");
             });
-            dgBarang.DataSource = kartuStokBarang;
+            dgBarang.DataSource = dataBarang;
         }
 
         private List<ModelRekapBarang> GetAnalisaRekap()
@@ -116,49 +116,49 @@ namespace SoftwareApotek.Forms.Stok
         private async Task GetStok0(string nama = "", string kategori = "", decimal harga = 0)
         {
             BarangClass barang = new BarangClass();
-            DataTable kartuStokBarang = await Task.Run(() =>
+            DataTable dataBarang = await Task.Run(() =>
             {
                 // Result is read inside Task.Run, so the wait blocks a pool thread instead of the
                 // UI thread.
                 return barang.GetStok0().Result;
             });
-            dgBarang.DataSource = kartuStokBarang;
-            AnalisaRekap rptHargaBarang = new AnalisaRekap();
-            rptHargaBarang.judul = "Stok0";
-            rptHargaBarang.data = kartuStokBarang;
+            dgBarang.DataSource = dataBarang;
+            AnalisaRekap rpt = new AnalisaRekap();
+            rpt.judul = "Stok0";
+            rpt.data = dataBarang;
             // The report gets the same table the grid now shows.
-            rptHargaBarang.ShowDialog();
+            rpt.ShowDialog();
         }
 
         private async Task GetExpired6()
         {
             BarangClass barang = new BarangClass();
-            DataTable kartuStokBarang = await Task.Run(() =>
+            DataTable dataBarang = await Task.Run(() =>
             {
                 // The cutoff is six months from now.
                 return barang.GetExpired6(DateTime.Now.AddMonths(6)).Result;
             });
-            dgBarang.DataSource = kartuStokBarang;
-            AnalisaRekap rptHargaBarang = new AnalisaRekap();
-            rptHargaBarang.judul = "Expired 6 Bulan Lagi";
-            rptHargaBarang.data = kartuStokBarang;
-            rptHargaBarang.ShowDialog();
+            dgBarang.DataSource = dataBarang;
+            AnalisaRekap rpt = new AnalisaRekap();
+            rpt.judul = "Expired 6 Bulan Lagi";
+            rpt.data = dataBarang;
+            rpt.ShowDialog();
         }
 
         private async Task GetAsset(bool stok0 = false)
         {
             BarangClass barang = new BarangClass();
-            DataTable kartuStokBarang = await Task.Run(() =>
+            DataTable dataBarang = await Task.Run(() =>
             {
                 // stok0 comes from the caller: false from the asset button, true from
                 // sfButton1_Click.
                 return barang.GetAsset(stok0).Result;
             });
-            dgBarang.DataSource = kartuStokBarang;
-            AnalisaRekap rptHargaBarang = new AnalisaRekap();
-            rptHargaBarang.judul = "Nilai AnalisaStok";
-            rptHargaBarang.data = kartuStokBarang;
-            rptHargaBarang.ShowDialog();
+            dgBarang.DataSource = dataBarang;
+            AnalisaRekap rpt = new AnalisaRekap();
+            rpt.judul = "Nilai AnalisaStok";
+            rpt.data = dataBarang;
+            rpt.ShowDialog();
         }
 
         private async void AnalisaStokForm_Load(object sender, EventArgs e)
@@ -271,8 +271,7 @@ namespace SoftwareApotek.Forms.Stok
             // changes.
             if (VarGlobal.Divisi != "OWNER") return;
             var stokForm = new PenyesuaianStokForm();
-            // Column 0 is kode_inventory.
-            stokForm.kodeBarang = dgBarang[0, e.RowIndex].Value.ToString();
+            stokForm.kodeBarang = dgBarang[ckode_inventory.Index, e.RowIndex].Value.ToString();
             stokForm.ShowDialog();
             await GetAnalisa(cariBrgTxt.Text);
         }
@@ -281,7 +280,7 @@ namespace SoftwareApotek.Forms.Stok
         {
             RptKartuStokForm kartuStok = new RptKartuStokForm();
             // Needs a current cell; the stock card opens for that row.
-            kartuStok.kodeBarang = dgBarang[dataGridViewTextBoxColumn1.Index, dgBarang.CurrentCell.RowIndex].Value.ToString();
+            kartuStok.kodeBarang = dgBarang[ckode_inventory.Index, dgBarang.CurrentCell.RowIndex].Value.ToString();
             kartuStok.namaBarang = dgBarang[namabarangDataGridViewTextBoxColumn.Index, dgBarang.CurrentCell.RowIndex].Value.ToString();
             kartuStok.ShowDialog();
         }
@@ -303,7 +302,7 @@ namespace SoftwareApotek.Forms.Stok
                     int col = dgBarang.CurrentCell.ColumnIndex;
                     using (MySqlConnection con = new MySqlConnection(VarGlobal.Constring))
                     {
-                        string kode = dgBarang[dataGridViewTextBoxColumn1.Index, row].Value.ToString();
+                        string kode = dgBarang[ckode_inventory.Index, row].Value.ToString();
                         try
                         {
                             // The delete goes straight to the database. A MySqlException is shown,
@@ -333,7 +332,7 @@ namespace SoftwareApotek.Forms.Stok
             if (dgBarang.Rows.Count > 0)
             {
                 BarangClass barang = new BarangClass();
-                string kodeInventory = dgBarang[0, e.RowIndex].Value.ToString();
+                string kodeInventory = dgBarang[ckode_inventory.Index, e.RowIndex].Value.ToString();
                 double stok = 0;
                 // Only the Toko stock column is written back to the database. Edits to other
                 // columns change the grid alone.
@@ -579,35 +578,35 @@ namespace SoftwareApotek.Forms.Stok
                         tgl_terjual = DateTime.MinValue;
                     }
                 }
-                string logToko = "";
-                string logRumah = "";
-                string logGudang="";
+                string lokasiToko = "";
+                string lokasiRumah = "";
+                string lokasiGudang="";
                 if (!string.IsNullOrEmpty(worksheet.Cell(string.Format("G{0}", x)).GetValue<string>()))
                 {
-                    logToko = worksheet.Cell(string.Format("G{0}", x)).GetValue<string>();
+                    lokasiToko = worksheet.Cell(string.Format("G{0}", x)).GetValue<string>();
                     Log.Information("lokasi toko");
                 }
                 else
                 {
-                    logToko = "";
+                    lokasiToko = "";
                 }
                 if (!string.IsNullOrEmpty(worksheet.Cell(string.Format("I{0}", x)).GetValue<string>()))
                 {
-                    logRumah = worksheet.Cell(string.Format("I{0}", x)).GetValue<string>();
+                    lokasiRumah = worksheet.Cell(string.Format("I{0}", x)).GetValue<string>();
                     Log.Information("lokasi rumah");
                 }
                 else
                 {
-                    logRumah = "";
+                    lokasiRumah = "";
                 }
                 if (!string.IsNullOrEmpty(worksheet.Cell(string.Format("K{0}", x)).GetValue<string>()))
                 {
-                    logGudang = worksheet.Cell(string.Format("K{0}", x)).GetValue<string>();
+                    lokasiGudang = worksheet.Cell(string.Format("K{0}", x)).GetValue<string>();
                     Log.Information("lokasi gudang");
                 }
                 else
                 {
-                    logGudang = "";
+                    lokasiGudang = "";
                 }
                 // Column layout read here: A code, B name, C brand, D application, E supplier, L
                 // and N units, M order quantity. DoExport writes a different column order (Gudang
@@ -632,12 +631,12 @@ namespace SoftwareApotek.Forms.Stok
                     harga_jual= harga_jual,
                     tgl_terjual = tgl_terjual,
                     is_aktif = "Y",
-                    lokasi_toko =logToko ,
-                    lokasi_rumah = logRumah,
-                    lokasi_gudang = logGudang
+                    lokasi_toko =lokasiToko ,
+                    lokasi_rumah = lokasiRumah,
+                    lokasi_gudang = lokasiGudang
                 };
 
-                BarangClass insert = new BarangClass();
+                BarangClass barangClass = new BarangClass();
                 SupplierClass supplier = new SupplierClass();
                 tb_supplier tb_Supplier = new tb_supplier
                 {
@@ -699,7 +698,7 @@ namespace SoftwareApotek.Forms.Stok
                             supplier.Insert(tb_Supplier);
                         track_eror = "Barang";
                         if (tb != null)
-                            insert.InsertImpor(tb);
+                            barangClass.InsertImpor(tb);
                         track_eror = "complete";
 
                     scope.Complete();
@@ -761,10 +760,10 @@ namespace SoftwareApotek.Forms.Stok
         {
             int row = dgBarang.CurrentCell.RowIndex;
             int col = dgBarang.CurrentCell.ColumnIndex;
-            string kode = dgBarang[0, dgBarang.CurrentCell.RowIndex].Value.ToString();
-            PenyesuaianStokForm rm = new PenyesuaianStokForm();
-            rm.kodeBarang = kode;
-            rm.ShowDialog();
+            string kode = dgBarang[ckode_inventory.Index, dgBarang.CurrentCell.RowIndex].Value.ToString();
+            PenyesuaianStokForm stokForm = new PenyesuaianStokForm();
+            stokForm.kodeBarang = kode;
+            stokForm.ShowDialog();
             await GetAnalisa(cariBrgTxt.Text);
             // Restores the selection after the reload; a current cell must exist before the click.
             dgBarang.CurrentCell = dgBarang[col, row];
@@ -801,7 +800,7 @@ namespace SoftwareApotek.Forms.Stok
                 Log.Information("sebelum rekap");
                 List<ModelRekapBarang> results = GetAnalisaRekap();
                 Log.Information("setelah rekap");
-                totalexskpor = results.Count;
+                totalEkspor = results.Count;
                 Log.Information("sebelum worksheet");
                 // Headers go on row 1, then one item per row from row 2.
                 IXLWorksheet dataworksheet = wb.Worksheets.Add("Rekap");

@@ -84,21 +84,21 @@ namespace SoftwareApotek.Forms.Stok
         /// </summary>
         private void cariBarang()
         {
-            BarangClass _cls = new BarangClass();
-            BarangModel _model = _cls.cariBarang(kodeBarang);
+            BarangClass barangClass = new BarangClass();
+            BarangModel barang = barangClass.cariBarang(kodeBarang);
 
-            kodeBarangTxt.Text = _model.kode_inventory;
-            namaBarangTxt.Text = _model.nama_barang;
-            kategoriTxt.Text = _model.merk;
-            satuanTxt.Text = _model.satuan;
-            StokRumahDbl.DoubleValue = _model.stok_rumah;
-            stok_rumah.DoubleValue = _model.stok_rumah;
+            kodeBarangTxt.Text = barang.kode_inventory;
+            namaBarangTxt.Text = barang.nama_barang;
+            kategoriTxt.Text = barang.merk;
+            satuanTxt.Text = barang.satuan;
+            StokRumahDbl.DoubleValue = barang.stok_rumah;
+            stok_rumah.DoubleValue = barang.stok_rumah;
 
-            Stok_toko.DoubleValue = _model.stok_toko;
-            StokTokoDbl.DoubleValue = _model.stok_toko;
+            Stok_toko.DoubleValue = barang.stok_toko;
+            StokTokoDbl.DoubleValue = barang.stok_toko;
 
-            StokGudangDbl.DoubleValue = _model.stok_gudang;
-            stok_gudang.DoubleValue = _model.stok_gudang;
+            StokGudangDbl.DoubleValue = barang.stok_gudang;
+            stok_gudang.DoubleValue = barang.stok_gudang;
         }
 
         private void PenyesuaianStokForm_Load(object sender, EventArgs e)
@@ -122,7 +122,7 @@ namespace SoftwareApotek.Forms.Stok
 
         private void SimpanBtn_Click(object sender, EventArgs e)
         {
-            StokClass _cls = new StokClass();
+            StokClass stokClass = new StokClass();
 
 
             using var conn = new MySqlConnection(VarGlobal.Constring);
@@ -151,9 +151,9 @@ namespace SoftwareApotek.Forms.Stok
                 var tr = conn.BeginTransaction();
                 // Clear, insert, then update the master, all inside the transaction, so the three
                 // steps commit together or not at all.
-                _cls.ClearStok(kodeBarangTxt.Text, conn, tr, "Toko");
-                _cls.InsertStok(data, conn, tr, "Toko");
-                _cls.UpdateStokMaster("Toko", kodeBarangTxt.Text, StokTokoDbl.DoubleValue, conn, tr);//inputan dari penyesuaian stok
+                stokClass.ClearStok(kodeBarangTxt.Text, conn, tr, "Toko");
+                stokClass.InsertStok(data, conn, tr, "Toko");
+                stokClass.UpdateStokMaster("Toko", kodeBarangTxt.Text, StokTokoDbl.DoubleValue, conn, tr);//inputan dari penyesuaian stok
                 tr.Commit();
                 conn.Close();
 
@@ -172,9 +172,9 @@ namespace SoftwareApotek.Forms.Stok
 
                 conn.Open();
                 var tr = conn.BeginTransaction();
-                _cls.ClearStok(kodeBarangTxt.Text, conn, tr, "Rumah");
-                _cls.InsertStok(data, conn, tr, "Rumah");
-                _cls.UpdateStokMaster("Rumah", kodeBarangTxt.Text, StokRumahDbl.DoubleValue, conn, tr);//inputan dari penyesuaian stok
+                stokClass.ClearStok(kodeBarangTxt.Text, conn, tr, "Rumah");
+                stokClass.InsertStok(data, conn, tr, "Rumah");
+                stokClass.UpdateStokMaster("Rumah", kodeBarangTxt.Text, StokRumahDbl.DoubleValue, conn, tr);//inputan dari penyesuaian stok
                 tr.Commit();
                 conn.Close();
 
@@ -193,9 +193,9 @@ namespace SoftwareApotek.Forms.Stok
 
                 conn.Open();
                 var tr = conn.BeginTransaction();
-                _cls.ClearStok(kodeBarangTxt.Text, conn, tr, "Gudang");
-                _cls.InsertStok(data, conn, tr, "Gudang");
-                _cls.UpdateStokMaster("Gudang", kodeBarangTxt.Text, StokGudangDbl.DoubleValue, conn, tr);//inputan dari penyesuaian stok
+                stokClass.ClearStok(kodeBarangTxt.Text, conn, tr, "Gudang");
+                stokClass.InsertStok(data, conn, tr, "Gudang");
+                stokClass.UpdateStokMaster("Gudang", kodeBarangTxt.Text, StokGudangDbl.DoubleValue, conn, tr);//inputan dari penyesuaian stok
                 tr.Commit();
                 conn.Close();
 
