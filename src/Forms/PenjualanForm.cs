@@ -1,6 +1,3 @@
-#nullable disable
-#pragma warning disable CS8073
-#pragma warning disable CS8632
 using Syncfusion.Windows.Forms;
 using Syncfusion.WinForms.Controls;
 using System;
