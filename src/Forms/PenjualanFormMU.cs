@@ -422,7 +422,7 @@ namespace SoftwareApotek.Forms {
         /// Users outside OWNER have the cost price and its label hidden and the Hapus button
         /// disabled.
         /// </summary>
-        private void PenjualanForm_Load(object sender, EventArgs e) {
+        private void PenjualanFormMU_Load(object sender, EventArgs e) {
             this.statusNotaCombo.SelectedIndex = 0;
             if (SoftwareApotek.Class.VarGlobal.Divisi != "OWNER") {
                 this.hapusBtn.Enabled = false;
@@ -1433,7 +1433,7 @@ namespace SoftwareApotek.Forms {
             this.Style.MdiChild.IconHorizontalAlignment = System.Windows.Forms.HorizontalAlignment.Center;
             this.Style.MdiChild.IconVerticalAlignment = System.Windows.Forms.VisualStyles.VerticalAlignment.Center;
             this.Text = "Transaksi Penjualan MU";
-            this.Load += new System.EventHandler(this.PenjualanForm_Load);
+            this.Load += new System.EventHandler(this.PenjualanFormMU_Load);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.totalPokok)).EndInit();
