@@ -251,16 +251,14 @@ namespace SoftwareApotek.Forms
         {
             var start = new DateTime(periode, 1, 1);
             var end = new DateTime(periode, 12, 31);
-            decimal hasil = 0;
             using (IDbConnection conn = new MySqlConnection(VarGlobal.Constring))
             {
                 string query = @"select sum(grand_total) from tb_jual 
                     where tgl_nota Between @awal and @akhir";
                 // The bounds run from 00:00 on the first day to 23:59:59 on the last. When the year
                 // has no sales, Dapper maps the NULL sum to 0.
-                hasil = conn.ExecuteScalar<decimal>(query, new { awal = start.ToString("yyyy-MM-dd 00:00"), akhir = end.ToString("yyyy-MM-dd 23:59:59") });
+                return conn.ExecuteScalar<decimal>(query, new { awal = start.ToString("yyyy-MM-dd 00:00"), akhir = end.ToString("yyyy-MM-dd 23:59:59") });
             }
-            return hasil;
         }
         /// <summary>
         /// Values opening stock as harga_beli times masuk over the 'Stok Awal' entries of the three
@@ -268,7 +266,6 @@ namespace SoftwareApotek.Forms
         /// </summary>
         public decimal GetPersediaanAwal(int periode)
         {
-            decimal hasil = 0;
             using (IDbConnection conn = new MySqlConnection(VarGlobal.Constring))
             {
                 string query = @"select sum(harga_beli*masuk) 
@@ -280,22 +277,19 @@ namespace SoftwareApotek.Forms
                 decimal hasil1 = conn.ExecuteScalar<decimal>(query);
                 decimal hasil2 = conn.ExecuteScalar<decimal>(query2);
                 decimal hasil3 = conn.ExecuteScalar<decimal>(query3);
-                hasil = hasil1 + hasil2 + hasil3;
+                return hasil1 + hasil2 + hasil3;
             }
-            return hasil;
         }
         public decimal GetPembelianBersih(int periode)
         {
-            decimal hasil = 0;
             using (IDbConnection conn = new MySqlConnection(VarGlobal.Constring))
             {
                 string query = @"select sum(grand_total) from tb_beli 
                     where tgl_faktur Between @awal and @akhir";
                 var start = new DateTime(periode, 1, 1);
                 var end = new DateTime(periode, 12, 31);
-                hasil = conn.ExecuteScalar<decimal>(query, new { awal = start.ToString("yyyy-MM-dd 00:00"), akhir = end.ToString("yyyy-MM-dd 23:59") });
+                return conn.ExecuteScalar<decimal>(query, new { awal = start.ToString("yyyy-MM-dd 00:00"), akhir = end.ToString("yyyy-MM-dd 23:59") });
             }
-            return hasil;
         }
         /// <summary>
         /// Values closing stock at harga_beli_akhir across the shop, warehouse and house quantities
@@ -303,7 +297,6 @@ namespace SoftwareApotek.Forms
         /// </summary>
         public decimal GetPersediaanAkhir(int periode)
         {
-            decimal hasil = 0;
             using (IDbConnection conn = new MySqlConnection(VarGlobal.Constring))
             {
                 string query = @"select sum(harga_beli_akhir*stok_toko) 
@@ -315,9 +308,8 @@ namespace SoftwareApotek.Forms
                 var hasil1 = conn.ExecuteScalar<decimal>(query);
                 var hasil3 = conn.ExecuteScalar<decimal>(query3);
                 var hasil2 = conn.ExecuteScalar<decimal>(query2);
-                hasil = hasil1 + hasil2 + hasil3;
+                return hasil1 + hasil2 + hasil3;
             }
-            return hasil;
         }
     }
 
