@@ -60,10 +60,7 @@ namespace SoftwareApotek.Forms.Barang
 
                 // The query waits on its Result on a pool thread, so the UI thread is not blocked
                 // while it runs.
-                DataTable data = await Task.Run(() =>
-                {
-                    return barang.GetAnalisaStok(nama).Result;
-                });
+                DataTable data = await Task.Run(() => barang.GetAnalisaStok(nama).Result);
 
                 // A result for text that has changed since is dropped; the newer search shows its own.
                 if (nama != cariBrgTxt.Text) return;
@@ -146,10 +143,7 @@ namespace SoftwareApotek.Forms.Barang
         {
             BarangClass barang = new BarangClass();
 
-            DataTable dataTable = await Task.Run(() =>
-            {
-                return barang.GetDataTableAsync(0, 0).Result;
-            });
+            DataTable dataTable = await Task.Run(() => barang.GetDataTableAsync(0, 0).Result);
 
             dgBarang.DataSource = dataTable;
         }

@@ -87,10 +87,7 @@ namespace SoftwareApotek.Forms.Stok
         private async Task GetDataStokSupplier(string supplier)
         {
             BarangClass barang = new BarangClass();
-            DataTable dataBarang = await Task.Run(() =>
-            {
-                return barang.GetBarangAnalisaStok("", supplier);
-            });
+            DataTable dataBarang = await Task.Run(() => barang.GetBarangAnalisaStok("", supplier));
             dgBarang.DataSource = dataBarang;
         }
 
@@ -100,10 +97,7 @@ namespace SoftwareApotek.Forms.Stok
         private async Task GetAnalisa(string nama = "", string kategori = "", decimal harga = 0)
         {
             BarangClass barang = new BarangClass();
-            DataTable dataBarang = await Task.Run(() =>
-            {
-                return barang.GetBarangAnalisaStok(nama, "");
-            });
+            DataTable dataBarang = await Task.Run(() => barang.GetBarangAnalisaStok(nama, ""));
             dgBarang.DataSource = dataBarang;
         }
 
